@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class Room3Ending : CamManager {
+
+	void Start()
+	{
+		
+	}
+
+	void Update()
+	{
+		
+	}
+	
+	public override void MouseDown()
+	{
+		GameManager.instance.SwitchCam(this);
+	}
+	
+	public override void EnterCam()
+	{
+
+	}
+	
+	public override void ExitCam()
+	{
+
+	}
+}

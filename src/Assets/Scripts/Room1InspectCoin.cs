@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class Room1InspectCoin : InspectItemManager {
+	// Use this for initialization
+	void Start() {}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	
+	public override void StartInspect(){}
+	public override void EndInspect(){}
+
+	#region mouse events
+		public void OnMouseDown() {
+		}
+		
+		void OnMouseEnter() {
+			GameManager.instance.SwapCursor("interact", false);
+		}
+		
+		void OnMouseExit() {
+			GameManager.instance.SwapCursor("pointer", false);
+		}
+	#endregion
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class Room1Ring3 : CamManager {
+	
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public override void MouseDown() {
+		GameManager.instance.SwitchCam(this);
+	}
+	
+	public override void EnterCam () {
+		
+	}
+	
+	public override void ExitCam () {
+		
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class ClickBoxInFreezer : MonoBehaviour {
+
+	public Room3FreezerRight room3FreezerRight;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown() {
+		room3FreezerRight.ClickBox();
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class ClickSkeletonHead : MonoBehaviour {
+
+	public Room3CoffinLock room3CoffinLock;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown() {
+		room3CoffinLock.ClickSkeletonHead();
+	}
+}

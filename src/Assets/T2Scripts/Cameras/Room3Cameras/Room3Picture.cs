@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class Room3Picture : CamManager {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public override void MouseDown () {
+		GameManager.instance.SwitchCam(this);
+	}
+	
+	public override void EnterCam () {
+		
+	}
+	
+	public override void ExitCam () {
+		
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class ClickCardInBox : MonoBehaviour {
+	
+	public Room4InspectRecipeBox room4InspectRecipeBox;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown()
+	{
+	}
+}

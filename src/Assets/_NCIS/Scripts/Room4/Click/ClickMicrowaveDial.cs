@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ClickMicrowaveDial : MonoBehaviour 
+{
+	public Room4Microwave room4Microwave;
+	
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+	
+	public void MouseDown()
+	{
+		room4Microwave.TurnDial();
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ClickStoveVentSwitch : MonoBehaviour 
+{
+	public Room4StoveVentSwitch room4StoveVentSwitch;
+	
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+	
+	public void MouseDown()
+	{
+		room4StoveVentSwitch.ClickVentSwitch();
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PickUpAdvertisement : MonoBehaviour {
+
+	public Room4TrashCan room4TrashCan;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown()
+	{
+		room4TrashCan.PickUpAdvertisement();
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PickUpCanOpener : MonoBehaviour {
+	
+	public Room4BelowSink room4BelowSink;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown()
+	{
+		room4BelowSink.PickUpCanOpener();
+	}
+}

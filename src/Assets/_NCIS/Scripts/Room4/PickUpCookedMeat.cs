@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PickUpCookedMeat : MonoBehaviour {
+
+	public Room4Microwave room4Microwave;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown()
+	{
+		room4Microwave.PickUpCookedMeat();
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class SinkCallout : MonoBehaviour {
+	
+	public Room4Sink room4Sink;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown()
+	{
+		room4Sink.ClickSink();
+	}
+}

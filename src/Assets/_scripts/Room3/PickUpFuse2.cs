@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PickUpFuse2 : MonoBehaviour {
+
+	public Room3BottomStep room3BottomStep;
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown() {
+		
+		room3BottomStep.PickUpFuse();
+	}
+}

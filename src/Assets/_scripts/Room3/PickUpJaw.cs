@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class PickUpJaw : MonoBehaviour {
+
+	public Room3InspectPuzzleBox room3InspectPuzzleBox;
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	public void MouseDown () {
+		room3InspectPuzzleBox.TakeJaw();
+	}
+}

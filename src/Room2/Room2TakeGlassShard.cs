@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class TakeGlassShard : MonoBehaviour {
+	public Room2Window room2Window;
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+	
+	public void MouseDown() {
+		room2Window.TakeGlassShard();
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class TakeTemplate : MonoBehaviour {
+	public Room2MantleLeft room2MantleLeft;
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+
+	public void MouseDown () {
+		room2MantleLeft.TakeTemplate();
+	}
+}

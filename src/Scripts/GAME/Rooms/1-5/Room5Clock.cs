@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class Room5Clock : CamManager {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+	
+	
+	public override void MouseDown() {
+		GameManager.instance.SwitchCam(this);
+	}
+	
+	public override void EnterCam(){
+	}
+	public override void ExitCam(){
+	}
+	
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class ClickComputerDisk : MonoBehaviour
+{
+				public Room5Disk room5Disk;
+				
+	
+				// Use this for initialization
+				void Start ()
+				{
+	
+				}
+
+				// Update is called once per frame
+				void Update ()
+				{
+
+				}
+				
+				public void MouseDown () {
+						room5Disk.ClickComputerDisk ();
+				}
+				
+				public void AnimationComplete () {
+						room5Disk.DiskAnimationComplete ();				
+				}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class ClickOK : MonoBehaviour
+{
+		public Room5ComputerScreen room5ComputerScreen;
+	
+		// Use this for initialization
+		void Start ()
+		{
+	
+		}
+
+		// Update is called once per frame
+		void Update ()
+		{
+
+		}
+		
+		public void MouseDown () {
+				room5ComputerScreen.ClickOKButton ();
+		}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class OpenTonerDrawer : MonoBehaviour
+{
+		
+			public Room5FaxMachine room5FaxMachine;
+
+	
+		// Use this for initialization
+		void Start ()
+		{
+	
+		}
+
+		// Update is called once per frame
+		void Update ()
+		{
+
+		}
+		
+		public void MouseDown () 
+		{
+					room5FaxMachine.ClickTonerDrawer ();
+		}
+}

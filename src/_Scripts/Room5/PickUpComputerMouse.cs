@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class PickUpComputerMouse : MonoBehaviour
+{
+	public Room5DeskRight room5DeskRight;
+	
+	
+		// Use this for initialization
+		void Start ()
+		{
+	
+		}
+
+		// Update is called once per frame
+		void Update ()
+		{
+
+		}
+		
+		public void MouseDown () {
+				room5DeskRight.PickUpMouse ();
+		
+		}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class Room5Picture2 : CamManager
+{
+    // Use this for initialization
+    void Start ()
+    {
+				
+    }
+    void Update ()
+    {
+				
+    }
+    // My Methods
+    public override void MouseDown ()
+    {
+        GameManager.instance.SwitchCam(this);
+    }
+
+    public override void EnterCam()
+    {
+				
+    }
+    public override void ExitCam ()
+    {
+        		  
+				
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class TakeMouseBall : MonoBehaviour
+{
+	public Room5InspectComputerMouse room5InspectComputerMouse;
+		
+	
+		// Use this for initialization
+		void Start ()
+		{
+	
+		}
+
+		// Update is called once per frame
+		void Update ()
+		{
+
+		}
+		
+		public void MouseDown () {
+			
+				room5InspectComputerMouse.TakeMouseBall ();
+		}
+		
+
+}
