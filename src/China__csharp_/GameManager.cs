@@ -783,7 +783,7 @@ public class GameManager : MonoBehaviour {
         }
     }
     
-	public void SwapCursor(string strCursor, bool uiHitTest) {
+	public void SwapCursor(string strCursor, bool uiHitTest = false) {
     }
 
     public void InspectObject(int itemIndex) {
@@ -804,14 +804,13 @@ public class GameManager : MonoBehaviour {
         
         foreach ( GameObject _obj in inspectableItemList ){
             InspectItemManager tmp =  _obj.GetComponent<InspectItemManager>();
+            if(inspectItemIndex != 0 && tmp.itemIndex == inspectItemIndex) {
+                tmp.EndInspect();
+            }
             if(tmp.itemIndex == itemIndex) {
                 inspectItem =  _obj.GetComponent<InspectItemManager>();
                 gameItem = _obj;
             }
-        }
-        
-        if(inspectItemIndex != 0) {
-            inspectItem.EndInspect();
         }
         
         // show only the one!

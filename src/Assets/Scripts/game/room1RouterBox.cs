@@ -35,6 +35,7 @@ public class Room1RouterBox : CamManager {
 		paperClip.animation.Play();
 		AudioController.Play("PickLock");
 		doorLocked = false;
+		StartCoroutine(BoxUnlocked());
 	}
 	
 	IEnumerator BoxUnlocked() {

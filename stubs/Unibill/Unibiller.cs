@@ -1,0 +1,16 @@
+// Stand-in for Unibill's Unibiller, a plain stand-in: no store here, a purchase fails unless a test set purchaseSucceeds.
+using UnityEngine;
+
+public static class Unibiller {
+
+	public static bool purchaseSucceeds;
+	public static event System.Action<string> onPurchaseComplete, onPurchaseFailed;
+
+	public static void initiatePurchase(string purchasableId) {
+		MonoBehaviour.print("purchase of " + purchasableId + (purchaseSucceeds ? " succeeds" : " fails: no store here"));
+		System.Action<string> handler = purchaseSucceeds ? onPurchaseComplete : onPurchaseFailed;
+		if (handler != null) {
+			handler(purchasableId);
+		}
+	}
+}
