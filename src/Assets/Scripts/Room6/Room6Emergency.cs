@@ -41,10 +41,6 @@ public class Room6Emergency : CamManager {
 	}
 	
 	#region Cam Methods
-	public override void MouseDown() {
-		GameManager.instance.SwitchCam(this);
-	}
-	
 	public override void EnterCam() {
 		screwTop.collider.enabled = true;
 		screwBottom.collider.enabled = true;

@@ -9,14 +9,6 @@ public class Room6InvestigateHospitalScrewdriver : InspectItemManager {
 		bitConnected = false;
 	}
 	
-	public override void StartInspect() {
-		
-	}
-	
-	public override void EndInspect() {
-		
-	}
-	
 	public void ConnectScrewdriver() {
 		AudioController.Play("AttachScrewdriverBit");
 		bit.SetActive(true);

@@ -25,10 +25,6 @@ public class Room6Pillow : CamManager {
 	}
 	
 	#region Cam Methods
-	public override void MouseDown() {
-		GameManager.instance.SwitchCam(this);
-	}
-	
 	public override void EnterCam() {
 		pillow.collider.enabled = true;
 	}
