@@ -19,11 +19,12 @@ public static class Scene
 	public static FlashUI ui { get { return myCam.flashUI; } }
 
 	// A fresh engine with the first scene's objects: GameInitializer, GameManager with its cameras, MyCamera and its HUD, CalloutManager.
-	public static void New(int level = 0)
+	// keepProgress: a restart of the game, the saved progress (PlayerPrefs file) kept.
+	public static void New(int level = 0, bool keepProgress = false)
 	{
 		Engine.Reset();
-		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "hellevator-test-prefs.txt");
-		PlayerPrefs.DeleteAll();
+		PlayerPrefs.path = Path.Combine(AppContext.BaseDirectory, "test-prefs.txt"); // per checkout: test runs elsewhere do not share it
+		if (!keepProgress) PlayerPrefs.DeleteAll();
 		Unibiller.purchaseSucceeds = false;
 		AudioController.Reset();
 		Social.reportedAchievements.Clear();
