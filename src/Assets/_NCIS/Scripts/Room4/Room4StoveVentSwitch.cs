@@ -79,7 +79,7 @@ public class Room4StoveVentSwitch : CamManager
 			
 			if(room4StoveTop.smokeTriggered)
 			{
-				room4StoveTimer.stoveSmoke.enableEmission = false;
+				room4StoveTop.stoveSmoke.enableEmission = false;
 				smokeCleared = true;
 			}
 		}
