@@ -32,7 +32,7 @@ public class Room5SafeInterior : CamManager
 							goldBar.SetActive (false);
 							AudioController.Play ("PickUpKeyCard");
 							
-							mcam.flashUI.GetItem ("GoldBar");
+							mcam.flashUI.GetItem ("goldbar");
 							
 							goldBarTaken = true;
 

@@ -168,6 +168,7 @@ public class Room5DeskRight : CamManager {
 	
 	
 	public override void EnterCam(){
+		flipMouse.collider.enabled=true;
 		
 		print(drawerOpen+"dddd");
 		print(paperClipTaken+"dddd");

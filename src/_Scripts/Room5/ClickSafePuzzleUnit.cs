@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ClickSafePuzzleUnit : MonoBehaviour
+{
+		public Room5SafeLock room5SafeLock;
+	
+		// Use this for initialization
+		void Start ()
+		{
+	
+		}
+
+		// Update is called once per frame
+		void Update ()
+		{
+
+		}
+		
+		public void MouseDown () {
+				
+				room5SafeLock.UnlockSafe ();
+		}
+}
