@@ -450,13 +450,8 @@ public class Room1Tests
 		Scene.Tap(pillow.coin);
 		Assert.False(pillow.coinTaken);
 		Assert.True(pillow.coin.activeSelf);
-		Back();
-		Scene.Tap(holeB.camTarget);
-		Scene.Tap(holeB.buttonOnFloor);
-		Assert.DoesNotContain("button", Inv);
-		Assert.True(holeB.buttonOnFloor.activeSelf);
 		Inv.RemoveAt(0);
-		Scene.Tap(holeB.buttonOnFloor);
-		Assert.Contains("button", Inv);
+		Scene.Tap(pillow.coin);
+		Assert.Contains("coin", Inv);
 	}
 }

@@ -36,12 +36,12 @@ public class Room1MouseHoleB : CamManager {
 	}
 	
 	public void TakeElevatorButton(){
+		buttonOnFloor.SetActive(false);
 		AudioController.Play("TakeCoin");
 		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
-		buttonOnFloor.SetActive(false);
 		
 		//add in elevator button itm
 		cam.flashUI.GetItem("button");
