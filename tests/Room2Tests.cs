@@ -461,9 +461,6 @@ public class Room2Tests
 	public void DownButtonOpensTheElevatorAndEndsTheLevel()
 	{
 		Build();
-		// A progress file of its own: other rooms' test runs share the harness's.
-		PlayerPrefs.path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hellevator-room2-prefs.txt");
-		PlayerPrefs.DeleteAll();
 		Application.platform = RuntimePlatform.Android;
 		ec.bottomButton.SetActive(true);
 		Scene.Tap(ec.camTarget);
