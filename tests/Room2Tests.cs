@@ -146,10 +146,6 @@ public class Room2Tests
 		ec.bottomButton = Click<ClickDownElevatorButton>();
 		ending = Part<Room2Ending>();
 		Part<Room2HintManager>();
-		// Each particle system in the scene is its own.
-		foreach (Component c in parts)
-			foreach (FieldInfo f in c.GetType().GetFields())
-				if (f.FieldType == typeof(ParticleSystem)) f.SetValue(c, Scene.Make(f.Name).AddComponent<ParticleSystem>());
 		Scene.Start(parts.ToArray());
 		Scene.ui.inventory.AddRange(items);
 	}

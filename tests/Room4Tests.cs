@@ -30,13 +30,6 @@ public class Room4Tests
 
 	T Item<T>(int index) where T : InspectItemManager { T c = Add<T>(); c.itemIndex = index; return c; }
 
-	// Each particle system or light a script names is its own object, as in the scene (Scene.Wire would share the first one found).
-	static void OwnBuiltIns(Component c)
-	{
-		foreach (FieldInfo f in c.GetType().GetFields())
-			if (f.FieldType == typeof(ParticleSystem) || f.FieldType == typeof(Light)) f.SetValue(c, Scene.Make(f.Name).AddComponent(f.FieldType));
-	}
-
 	List<GameObject> Keypad<T>(int count, System.Action<T, int> number) where T : Component
 	{
 		List<GameObject> keys = new List<GameObject>();
@@ -83,7 +76,6 @@ public class Room4Tests
 		lift = Add<Room4ElevatorControls>(); lift.elevatorButtonList = Keypad<ClickKitchenElevatorButton>(9, (k, i) => k.buttonNum = i);
 		ending = Add<Room4Ending>();
 		Add<Room4HintManager>();
-		foreach (Component c in all) OwnBuiltIns(c);
 		Scene.Start(all.ToArray());
 	}
 

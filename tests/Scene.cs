@@ -76,7 +76,7 @@ public static class Scene
 		return g.AddComponent<T>();
 	}
 
-	// Fills the script's empty public fields with scene objects: GameObjects, built-in components, textures,
+	// Fills the script's empty public fields with scene objects: GameObjects, built-in components (each its own), textures,
 	// and the game's own scripts already in the scene. A CamManager gets a placeholder camera, a hotspot and the home view as parent.
 	public static T Wire<T>(T c) where T : Component
 	{
@@ -91,8 +91,8 @@ public static class Scene
 			else if (typeof(Component).IsAssignableFrom(t))
 			{
 				UnityEngine.Object[] found = Resources.FindObjectsOfTypeAll(t);
-				if (found.Length > 0 && found[0] != (UnityEngine.Object)c) v = found[0];
-				else if (t.Assembly == typeof(Camera).Assembly && !t.IsAbstract) v = Make(f.Name).AddComponent(t);
+				if (t.Namespace == "UnityEngine") v = Make(f.Name).AddComponent(t);
+				else if (found.Length > 0 && found[0] != (UnityEngine.Object)c) v = found[0];
 			}
 			if (v != null) f.SetValue(c, v);
 		}
