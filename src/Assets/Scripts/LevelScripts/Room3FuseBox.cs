@@ -9,6 +9,7 @@ public class Room3FuseBox : CamManager
 	public Light stairTopLight;
 	public GameObject stairTopClue;
 	public bool stairsLit;
+	public GameObject fuseSwitch;
 
 	void Start()
 	{
@@ -30,11 +31,13 @@ public class Room3FuseBox : CamManager
 		if (switchMoving) return;
 
 		AudioController.Play("FuseSwitch");
+		iTween.RotateBy(fuseSwitch, iTween.Hash("x", -0.09f, "time", 0.2f, "easetype", "linear", "oncomplete", "SwitchReturn", "oncompletetarget", gameObject));
 		switchMoving = true;
 	}
 	
 	public void SwitchReturn()
 	{
+		iTween.RotateBy(fuseSwitch, iTween.Hash("x", 0.09f, "time", 0.2f, "easetype", "linear", "oncomplete", "SwitchThrownComplete", "oncompletetarget", gameObject));
 		if (!stairsLit && room3FuseManager.fusesSetCorrectly)
 		{
 			AudioController.Play("LightsOn");
