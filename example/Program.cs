@@ -28,7 +28,7 @@ public static class Program
 	}
 
 	// What each scene holds in common: the main camera with MyCamera (the HUD), the inspect camera, GameManager, CalloutManager.
-	static void PlaceScene(string name)
+	public static void PlaceScene(string name)
 	{
 		GameObject main = new GameObject("Main Camera");
 		main.tag = "MainCamera";
@@ -40,6 +40,7 @@ public static class Program
 		GameObject inspect = new GameObject("Inspect Camera");
 		inspect.AddComponent<Camera>().enabled = false;
 		inspect.AddComponent<TBOrbit>();
+		inspect.AddComponent<DragRecognizer>();
 		new GameObject("CalloutManager").AddComponent<CalloutManager>();
 		GameObject g = new GameObject("GameManager");
 		g.SetActive(false);

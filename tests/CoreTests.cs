@@ -29,30 +29,6 @@ public class CoreTests
 		return c;
 	}
 
-	// What every level scene holds, placed by the level loader; the HUD movie stays over the loads.
-	static void PlaceScene(FlashUI hud)
-	{
-		GameObject main = new GameObject("Main Camera");
-		main.tag = "MainCamera";
-		main.AddComponent<Camera>();
-		main.AddComponent<Animation>();
-		main.AddComponent<TBOrbit>();
-		main.AddComponent<MyCamera>().flashUI = hud;
-		GameObject inspect = new GameObject("Inspect Camera");
-		inspect.AddComponent<Camera>().enabled = false;
-		inspect.AddComponent<TBOrbit>();
-		new GameObject("CalloutManager").AddComponent<CalloutManager>();
-		GameObject g = new GameObject("GameManager");
-		g.SetActive(false);
-		GameManager m = g.AddComponent<GameManager>();
-		m.mainCam = main.camera;
-		m.inspectCam = inspect.camera;
-		m.camManagersList = new List<CamManager>();
-		m.inspectableItemList = new List<GameObject>();
-		m.rootHotSpotList = new List<GameObject>();
-		g.SetActive(true);
-	}
-
 	// Room 1's pillow view entered, the coin (PickUpCoin) under it.
 	static PickUpCoin CoinUnderPillow()
 	{
@@ -126,7 +102,7 @@ public class CoreTests
 		Scene.Start();
 		GameInitializer boot = GameInitializer.instance;
 		FlashUI hud = ui;
-		Application.sceneLoader = name => PlaceScene(hud);
+		Application.sceneLoader = name => { Program.PlaceScene(name); Camera.main.GetComponent<MyCamera>().flashUI = hud; }; // the HUD movie stays over the loads
 		gm.InitializeProgressData();
 		hud.DisplayLoadingIndicator();
 		gm.LoadLevel(1);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -18,7 +17,7 @@ public static class Scene
 
 	public static FlashUI ui { get { return myCam.flashUI; } }
 
-	// A fresh engine with the first scene's objects: GameInitializer, GameManager with its cameras, MyCamera and its HUD, CalloutManager.
+	// A fresh engine with the first scene's objects, placed as the start places them (GameInitializer, then the level's cameras, GameManager, CalloutManager).
 	// keepProgress: a restart of the game, the saved progress (PlayerPrefs file) kept.
 	public static void New(int level = 0, bool keepProgress = false)
 	{
@@ -31,26 +30,10 @@ public static class Scene
 		slot = 0;
 		new GameObject("GameInitializer").AddComponent<GameInitializer>();
 		GameInitializer.instance.levelNumLoaded = level;
-		GameObject main = new GameObject("Main Camera");
-		main.tag = "MainCamera";
-		main.AddComponent<Camera>();
-		main.AddComponent<Animation>();
-		main.AddComponent<TBOrbit>();
-		main.AddComponent<DragRecognizer>();
-		myCam = main.AddComponent<MyCamera>();
-		GameObject inspect = new GameObject("Inspect Camera");
-		inspect.AddComponent<Camera>().enabled = false;
-		inspect.AddComponent<TBOrbit>();
-		inspect.AddComponent<DragRecognizer>();
-		new GameObject("CalloutManager").AddComponent<CalloutManager>();
-		GameObject g = new GameObject("GameManager");
-		g.SetActive(false);
-		gm = g.AddComponent<GameManager>();
-		gm.mainCam = main.camera;
-		gm.inspectCam = inspect.camera;
-		gm.camManagersList = new List<CamManager>();
-		gm.inspectableItemList = new List<GameObject>();
-		gm.rootHotSpotList = new List<GameObject>();
+		Program.PlaceScene("Hellevator " + level);
+		gm = GameManager.instance;
+		gm.gameObject.SetActive(false);
+		myCam = Camera.main.GetComponent<MyCamera>();
 		home = Add<CamManager>("_Cam_Home");
 		home.gameObject.SetActive(true);
 	}
