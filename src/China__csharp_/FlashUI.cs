@@ -111,12 +111,11 @@ public class FlashUI {
 		MonoBehaviour.print("HUD: loading");
 	}
 	
-	//A new level is shown: loading screen off, faded in, empty inventory
+	//A new level is shown: loading screen off, faded in
 	public void LoadLevelComplete() {
 		loadingShown = false;
 		levelEndingShown = false;
 		fadeAlpha = 0;
-		inventory.Clear();
 		MonoBehaviour.print("HUD: level load complete");
 	}
 	

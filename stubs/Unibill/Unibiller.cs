@@ -4,13 +4,12 @@ using UnityEngine;
 public static class Unibiller {
 
 	public static bool purchaseSucceeds;
-	public static event System.Action<string> onPurchaseComplete, onPurchaseFailed;
+	public static event System.Action<string> onPurchaseComplete;
 
 	public static void initiatePurchase(string purchasableId) {
 		MonoBehaviour.print("purchase of " + purchasableId + (purchaseSucceeds ? " succeeds" : " fails: no store here"));
-		System.Action<string> handler = purchaseSucceeds ? onPurchaseComplete : onPurchaseFailed;
-		if (handler != null) {
-			handler(purchasableId);
+		if (purchaseSucceeds && onPurchaseComplete != null) {
+			onPurchaseComplete(purchasableId);
 		}
 	}
 }

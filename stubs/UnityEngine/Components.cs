@@ -139,10 +139,9 @@ namespace UnityEngine
 		public void Stop() { isPlaying = false; }
 	}
 
-	public class Light : Behaviour
-	{
-		public float intensity = 1f;
-	}
+
+
+	public class Light : Behaviour { }
 
 	public class Texture : Object { }
 	public class Texture2D : Texture { }
