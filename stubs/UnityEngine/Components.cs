@@ -139,8 +139,6 @@ namespace UnityEngine
 		public void Stop() { isPlaying = false; }
 	}
 
-
-
 	public class Light : Behaviour { }
 
 	public class Texture : Object { }
