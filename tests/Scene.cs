@@ -73,9 +73,12 @@ public static class Scene
 			else if (typeof(Texture).IsAssignableFrom(t) || t == typeof(Material)) v = Activator.CreateInstance(t);
 			else if (typeof(Component).IsAssignableFrom(t))
 			{
-				UnityEngine.Object[] found = Resources.FindObjectsOfTypeAll(t);
 				if (t.Namespace == "UnityEngine") v = Make(f.Name).AddComponent(t);
-				else if (found.Length > 0 && found[0] != (UnityEngine.Object)c) v = found[0];
+				else
+				{
+					UnityEngine.Object[] found = Resources.FindObjectsOfTypeAll(t);
+					if (found.Length > 0 && found[0] != (UnityEngine.Object)c) v = found[0];
+				}
 			}
 			if (v != null) f.SetValue(c, v);
 		}

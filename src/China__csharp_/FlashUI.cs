@@ -36,8 +36,7 @@ public class FlashUI {
 	}
 	
 	public void GetItem(string id) {
-		if(inventory.Count >= slotCount) {
-			MonoBehaviour.print("HUD: inventory full, " + id + " not added");
+		if(!VerifyInventoryRoom()) {
 			return;
 		}
 		inventory.Add(id);

@@ -164,12 +164,6 @@ namespace UnityEngine
 			return System.Convert.ChangeType(value, type);
 		}
 
-		internal static object Invoke(MonoBehaviour m, string name, object value)
-		{
-			MethodInfo mi = Method(m.GetType(), name, false);
-			return mi == null ? null : mi.Invoke(m, null);
-		}
-
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
 		{
 			Routine r = new Routine { owner = owner, name = name, handle = new Coroutine() };

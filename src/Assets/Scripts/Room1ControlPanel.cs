@@ -98,10 +98,6 @@ public class Room1ControlPanel : CamManager {
 	}
 	
 	#region Cam Methods
-	public override void MouseDown() {
-		GameManager.instance.SwitchCam(this);
-	}
-	
 	public override void EnterCam() {
 		elevatorButtonTarget.collider.enabled = !buttonInserted;
 		elevatorButton.collider.enabled = buttonInserted;

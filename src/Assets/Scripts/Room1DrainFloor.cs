@@ -39,10 +39,6 @@ public class Room1DrainFloor : CamManager {
 	}
 	
 	#region Cam Methods
-	public override void MouseDown() {
-		GameManager.instance.SwitchCam(this);
-	}
-	
 	public override void EnterCam() {
 		if(!boltRemoved){
 			drainBolt.collider.enabled = true;

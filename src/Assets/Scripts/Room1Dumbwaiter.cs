@@ -43,10 +43,6 @@ public class Room1Dumbwaiter : CamManager {
 	}
 	
 	#region Cam Methods
-	public override void MouseDown() {
-		GameManager.instance.SwitchCam(this);
-	}
-	
 	public override void EnterCam() {
 		dumbwaiterDoor.collider.enabled = !doorOpen;
 		mouse.collider.enabled = doorOpen && !mouseTaken;

@@ -18,10 +18,6 @@ public class Room6Emergency : CamManager {
 	
 	public void RemoveScrew(int screwNum) {
 		MyCamera myCam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if((screwNum == 1 && screw1Removed) || (screwNum == 2 && screw2Removed)) {
-			myCam.flashUI.ReturnInventoryItem();
-			return;
-		}
 		AudioController.Play("RemoveScrew");
 		if(screwNum == 1) {
 			screwTop.SetActive(false);
