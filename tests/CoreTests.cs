@@ -42,20 +42,6 @@ public class CoreTests
 		return coin;
 	}
 
-	// Room 6's pillow view entered, the scalpel in hand.
-	static Room6Pillow HospitalPillow()
-	{
-		Scene.New(6);
-		Room6Pillow bed = Scene.Add<Room6Pillow>("_Cam_Pillow");
-		bed.isRootCam = true;
-		bed.pillow = Scene.Make("Pillow");
-		bed.pillow.tag = "Pillow";
-		Scene.Start(bed);
-		Scene.Tap(bed.camTarget);
-		ui.GetItem("scalpal");
-		return bed;
-	}
-
 	[Fact]
 	public void TheGameStartsItsAmbienceCollectsHotspotsAndItemsAndLocksTheInterface()
 	{
@@ -268,17 +254,6 @@ public class CoreTests
 	}
 
 	[Fact]
-	public void DroppingAnItemOnItsTargetUsesIt()
-	{
-		Room6Pillow bed = HospitalPillow();
-		Scene.Drop("scalpal", bed.pillow);
-		Assert.Empty(ui.inventory);
-		Assert.True(bed.pillowCut);
-		Assert.True(bed.hiddenItem.activeSelf);
-		Assert.Equal(0, ui.returnCount);
-	}
-
-	[Fact]
 	public void TappingAnObjectShowsItsNarration()
 	{
 		Scene.New(4);
@@ -434,6 +409,38 @@ public class CoreTests
 		Assert.Equal(new List<CamManager> { bed }, gm.camManagersList);
 	}
 
+	// A tap on the target while the HUD hides the camera it would be cast from, then the camera shown again
+	static void TapWhileHidden(GameObject target)
+	{
+		Scene.Point(target);
+		gm.HideMainCam();
+		Input.SetMouseButton(true);
+		Engine.Frame();
+		Input.SetMouseButton(false);
+		gm.ShowMainCam();
+	}
+
+	[Fact]
+	public void ATapWithItsCameraHiddenDoesNothingAndPlayGoesOnWhenItIsShown()
+	{
+		Scene.New(4);
+		CamManager table = View("_Cam_Table");
+		InspectItemManager chart = Scene.Add<InspectItemManager>("Chart");
+		chart.itemIndex = 7;
+		CoffeCupCallout cup = Scene.Add<CoffeCupCallout>("CoffeeCup");
+		Scene.Start(table, chart, cup);
+		TapWhileHidden(table.camTarget); // no main camera
+		Assert.Empty(gm.camManagersList);
+		Scene.Tap(table.camTarget);
+		Assert.Equal(new List<CamManager> { table }, gm.camManagersList);
+		gm.InspectObject(7);
+		cup.transform.position = chart.transform.position - new Vector3(0, 0, 1);
+		TapWhileHidden(cup.gameObject); // the inspect camera disabled
+		Assert.Null(ui.callout);
+		Scene.Tap(cup);
+		Assert.Equal("A lone coffee cup sits upon the table.", ui.callout);
+	}
+
 	[Fact]
 	public void APickUpIsRefusedWhenTheInventoryIsFull()
 	{
@@ -444,20 +451,5 @@ public class CoreTests
 		Assert.Equal(ui.slotCount, ui.inventory.Count);
 		Assert.True(coin.gameObject.activeSelf);
 		Assert.False(coin.room1Pillow.coinTaken);
-	}
-
-	[Fact]
-	public void AnItemThatFitsNothingOrHitsNothingIsReturned()
-	{
-		Room6Pillow bed = HospitalPillow();
-		ui.GetItem("coin");
-		Scene.Drop("coin", bed.pillow);
-		Assert.Equal(1, ui.returnCount);
-		GameObject air = new GameObject("Air");
-		air.transform.position = new Vector3(0, 3, 10);
-		Scene.Drop("scalpal", air);
-		Assert.Equal(2, ui.returnCount);
-		Assert.Equal(new List<string> { "scalpal", "coin" }, ui.inventory);
-		Assert.False(bed.pillowCut);
 	}
 }

@@ -172,7 +172,10 @@ public class Room1Tests
 		Assert.Empty(Inv);
 		Assert.True(boxLock.boxUnlocked && box.paperClip.activeSelf && box.routerBoxDoor.collider.enabled);
 		Assert.False(box.doorLocked || box.lockCamTarget.activeSelf);
-		Assert.Same(box, View);
+		Assert.Equal(new List<CamManager> { box }, Scene.gm.camManagersList);
+		Back();
+		Assert.Empty(Scene.gm.camManagersList);
+		Assert.True(box.camTarget.collider.enabled);
 	}
 
 	[Fact]

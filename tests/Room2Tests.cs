@@ -415,6 +415,10 @@ public class Room2Tests
 		Assert.Equal(1, Scene.ui.returnCount);
 		Assert.False(ml.bookLocked);
 		Assert.Equal(12.6f, ml.bookCover.transform.eulerAngles.x, 1);
+		Scene.gm.RewindCam(); // leaving closes the book
+		Engine.Run(1f);
+		Scene.Tap(ml.camTarget);
+		Scene.Tap(ml.bookCover);
 		Scene.Tap(ml.template);
 		Inventory("glass", "template");
 		Assert.False(ml.template.activeSelf);

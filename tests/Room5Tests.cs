@@ -323,6 +323,9 @@ public class Room5Tests
 		Assert.False(sl.safeOpened);
 		Scene.Tap(sl.smallDoor);
 		Scene.Tap(sl.puzzleUnit, 4f);
+		Assert.False(sl.safeUnlocked || sl.safeOpened);
+		cs.embezzleComplete = true;                          // job 14
+		Scene.Tap(sl.puzzleUnit, 4f);
 		Assert.True(sl.safeUnlocked && sl.safeOpened && si.camTarget.activeSelf);
 		Assert.Empty(Scene.gm.camManagersList);
 	}

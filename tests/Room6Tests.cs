@@ -100,7 +100,7 @@ public class Room6Tests
 	}
 
 	[Fact]
-	public void WrongItemOrSpentTargetReturnsTheItem()
+	public void WrongItemSpentTargetOrNoTargetReturnsTheItem()
 	{
 		Build("scalpal", "screwdriverbit");
 		Scene.Tap(emergency.camTarget);
@@ -117,6 +117,10 @@ public class Room6Tests
 		Scene.Drop("scalpal", pillow.pillow);
 		Assert.False(pillow.hiddenItem.activeSelf);
 		Assert.Equal(3, Scene.ui.returnCount);
+		GameObject air = new GameObject("Air");
+		air.transform.position = new Vector3(0, 3, 10);
+		Scene.Drop("scalpal", air);
+		Assert.Equal(4, Scene.ui.returnCount);
 		Assert.Equal(new List<string> { "scalpal", "screwdriverbit" }, Scene.ui.inventory);
 	}
 }

@@ -14,6 +14,9 @@ public class MyCamera : MonoBehaviour {
 			if(GameManager.instance != null && GameManager.instance.gameState == "inspect") {
 				cam = GameManager.instance.inspectCam;
 			}
+			if(cam == null || !cam.enabled) {
+				return;
+			}
 			Ray ray = cam.ScreenPointToRay(Input.mousePosition);
 			RaycastHit hit;
 			if(Physics.Raycast(ray, out hit, 1000)) {

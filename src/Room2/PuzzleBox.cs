@@ -2,7 +2,7 @@ using UnityEngine;
 
 /*
 Class Name: PuzzleBox
-Description: Tile puzzle - a dropped tile snaps into the nearest free slot or goes back to where it started.
+Description: Tile puzzle - a dropped tile snaps into the nearest slot in reach, or goes back to where it started when that slot is taken or none is in reach.
 Solved when every slot holds the tile whose arrowIndex is that slot's index.
 */
 public class PuzzleBox : MonoBehaviour {

@@ -55,7 +55,7 @@ public class Room2MantleLeft : CamManager
     public void CloseBook()
     {
         iTween.RotateBy(bookCover, iTween.Hash(
-        "x", -0.035f, "time", 0.3f, "easetype", "EaseOutQuad"));
+        "x", -0.035f, "time", 0.3f, "easetype", "EaseOutQuad", "oncomplete", "BookClosed", "oncompletetarget", gameObject));
         bookOpen = false;
         bookAnimating = true;
         bookCover.collider.enabled = true;

@@ -40,7 +40,7 @@ public class Room1RouterBox : CamManager {
 	
 	IEnumerator BoxUnlocked() {
 		yield return new WaitForSeconds(1.2f);
-		GameManager.instance.SwitchCam(this);
+		GameManager.instance.RewindCam();
 		GameManager.instance.DisableCamHotSpots();
 		lockCamTarget.collider.enabled = false;
 		routerBoxDoor.collider.enabled = true;
