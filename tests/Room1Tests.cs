@@ -75,8 +75,6 @@ public class Room1Tests
 	static List<string> Inv { get { return Scene.ui.inventory; } }
 	static void Give(params string[] items) { Inv.AddRange(items); }
 	static CamManager View { get { return Scene.gm.camManagersList[Scene.gm.camManagersList.Count - 1]; } }
-	// The HUD's back button, then time for the camera to get there
-	static void Back() { Scene.gm.RewindCam(); Engine.Run(1f); }
 
 	void LowerLamp() { Give("weight"); Scene.Tap(lever.camTarget); Scene.Drop("weight", lever.leverWeightTarget); }
 
@@ -100,12 +98,12 @@ public class Room1Tests
 		Assert.Equal(0.65f, wind.exteriorSFX.volume, 2);
 		Scene.Tap(win1.calloutTarget);
 		Assert.Equal("The landscape of Hell looms below me.", Scene.ui.callout);
-		Back();
+		Scene.Back();
 		Assert.Equal(0.25f, wind.exteriorSFX.volume, 2);
 		Scene.Tap(win2.camTarget);
 		Scene.Tap(win2.calloutTarget);
 		Assert.Equal("Please let me go. Just let me die.", Scene.ui.callout);
-		Back();
+		Scene.Back();
 		Scene.Tap(valve.camTarget);
 		Scene.Tap(valve.wheel);
 		Assert.True(valve.wheel.transform.rotation != Quaternion.identity);
@@ -173,7 +171,7 @@ public class Room1Tests
 		Assert.True(boxLock.boxUnlocked && box.paperClip.activeSelf && box.routerBoxDoor.collider.enabled);
 		Assert.False(box.doorLocked || box.lockCamTarget.activeSelf);
 		Assert.Equal(new List<CamManager> { box }, Scene.gm.camManagersList);
-		Back();
+		Scene.Back();
 		Assert.Empty(Scene.gm.camManagersList);
 		Assert.True(box.camTarget.collider.enabled);
 	}
@@ -214,7 +212,7 @@ public class Room1Tests
 		Scene.Drop("wrench", pillow.boltTarget);
 		Assert.True(bedBolt.boltUnlocked);
 		Assert.Empty(Inv);
-		Back();
+		Scene.Back();
 		Scene.Tap(pillow.liftBedHitTarget);
 		Assert.True(bed.bedLifted);
 		Scene.Tap(holeD.camTarget);
@@ -249,7 +247,7 @@ public class Room1Tests
 		LowerLamp();
 		lamp.bulbAttached = true;
 		Scene.Tap(lever.weight);
-		Back();
+		Scene.Back();
 		Assert.True(lamp.topLit && lamp.ceilingNumberPlane.renderer.enabled);
 		Assert.False(lever.weight.activeSelf);
 		Assert.Empty(Inv);
@@ -261,7 +259,7 @@ public class Room1Tests
 		Scene.Tap(holeB.camTarget);
 		Scene.Tap(holeB.bucket);
 		Assert.True(holeB.calloutTarget.collider.enabled);
-		Back();
+		Scene.Back();
 		Scene.Tap(sink.camTarget);
 		Scene.Drop("bucket", sink.sinkBucketTarget);
 		Assert.True(sink.waterAdded && sink.sinkWater.activeSelf);
@@ -322,7 +320,7 @@ public class Room1Tests
 		woundMouse.switchArray = new List<int> { 0, 0, 0, 0, 1, 1 };
 		Scene.Tap(holeA.camTarget);
 		Scene.Drop("mousewindingkey", holeA.placeMouseTarget);
-		Back();
+		Scene.Back();
 		Assert.True(holeA.mousePathedCorrectly);
 		Assert.False(holeB.calloutTarget.activeSelf);
 		Scene.Tap(holeB.camTarget);
@@ -392,11 +390,11 @@ public class Room1Tests
 		Scene.Tap(ring.camTarget);
 		Scene.Tap(ring.bracketRing, 0.5f);
 		Assert.True(ring.bracketRing.animation.isPlaying);
-		Back();
+		Scene.Back();
 		Scene.Tap(drain.camTarget);
 		Scene.Tap(drain.drainPlate);
 		Assert.Equal("The drain plate is bolted down.", Scene.ui.callout);
-		Back();
+		Scene.Back();
 		Scene.Tap(pillow.liftBedHitTarget);
 		Assert.Equal("The bed is bolted to the floor.", Scene.ui.callout);
 		Scene.Tap(dumbwaiter.camTarget);
@@ -427,7 +425,7 @@ public class Room1Tests
 		mouse.windingKeyRunning = true;
 		Scene.Tap(holeA.camTarget);
 		Scene.Drop("mousewindingkey", holeA.placeMouseTarget);
-		Back();
+		Scene.Back();
 		Assert.False(holeA.mousePathedCorrectly || holeA.mouseInHole);
 		Assert.True(holeA.mouseFromHoleAnimation.activeSelf && holeB.calloutTarget.activeSelf);
 		Scene.Tap(holeA.camTarget);
@@ -440,7 +438,7 @@ public class Room1Tests
 	{
 		LowerLamp();
 		Scene.Tap(lever.weight);
-		Back();
+		Scene.Back();
 		Assert.Equal(new[] { "weight" }, Inv);
 		Assert.False(lamp.topLit || lamp.ceilingNumberPlane.renderer.enabled);
 	}

@@ -415,8 +415,7 @@ public class Room2Tests
 		Assert.Equal(1, Scene.ui.returnCount);
 		Assert.False(ml.bookLocked);
 		Assert.Equal(12.6f, ml.bookCover.transform.eulerAngles.x, 1);
-		Scene.gm.RewindCam(); // leaving closes the book
-		Engine.Run(1f);
+		Scene.Back(); // leaving closes the book
 		Scene.Tap(ml.camTarget);
 		Scene.Tap(ml.bookCover);
 		Scene.Tap(ml.template);

@@ -144,8 +144,7 @@ public class Room3Tests
 		Tap(wheel.camTarget, wheel.freezerBlock);
 		Assert.Equal("A wooden block supports the freezer.", Said);
 		Scene.Drop("wheel", wheel.wheelHitTarget);
-		Scene.gm.RewindCam();
-		Engine.Run(1f);
+		Scene.Back();
 		Scene.Tap(fr.freezerPushTarget, 3.5f);
 		Has();
 		Assert.True(fr.freezerIn && floor.camTarget.collider.enabled);

@@ -394,8 +394,7 @@ public class Room4Tests
 		Scene.Tap(mw.door);
 		Scene.Drop("rawmeat", mw.meatTarget);
 		Scene.Tap(mw.meat);
-		Scene.gm.RewindCam();
-		Engine.Run(1f);
+		Scene.Back();
 		Scene.Tap(mw.camTarget);
 		Scene.Tap(mw.meat);
 		Has();

@@ -214,8 +214,7 @@ public class Room5Tests
 		Assert.Empty(inv);
 		Scene.ClipEvent(kh.lockPick, "AnimationComplete");
 		Assert.Equal(new[] { "lockpick" }, inv);
-		Scene.gm.RewindCam();                                // the HUD's back button
-		Engine.Run(1f);
+		Scene.Back();
 		Scene.Tap(fc.drawerHitTarget);
 		Scene.Tap(fc.folderCover);
 		Scene.Tap(fc.paper);

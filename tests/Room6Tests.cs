@@ -107,8 +107,7 @@ public class Room6Tests
 		Scene.Drop("scalpal", emergency.screwTop);
 		Assert.True(emergency.screwTop.activeSelf);
 		Assert.Equal(1, Scene.ui.returnCount);
-		Scene.gm.RewindCam();
-		Engine.Run(1f);
+		Scene.Back();
 		Scene.Tap(pillow.camTarget);
 		Scene.Drop("screwdriverbit", pillow.pillow);
 		Assert.False(pillow.pillowCut);

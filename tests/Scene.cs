@@ -134,6 +134,9 @@ public static class Scene
 
 	public static void Drop(string item, Component target, float settle = 2f) { Drop(item, target.gameObject, settle); }
 
+	// The HUD's back button, then time for the camera to get there.
+	public static void Back() { gm.RewindCam(); Engine.Run(1f); }
+
 	// A clip's event, sent as the clip would send it.
 	public static void ClipEvent(GameObject holder, string message) { holder.SendMessage(message); Engine.Run(2f); }
 }
