@@ -52,6 +52,10 @@ public class CoreTests
 		foreach (Component c in new Component[] { bed, drawer, chart, gm }) c.gameObject.SetActive(true);
 		Engine.Frame();
 		Assert.Same(gm, GameManager.instance);
+		GameObject again = new GameObject("GameManager"); // a second one wakes, as in a scene loaded again
+		again.AddComponent<GameManager>();
+		Assert.False(again);
+		Assert.Same(gm, GameManager.instance);
 		Assert.Equal(1, Played("HospitalAmbience"));
 		Assert.Equal(new List<GameObject> { bed.camTarget }, gm.rootHotSpotList);
 		Assert.Equal(new List<GameObject> { chart.gameObject }, gm.inspectableItemList);

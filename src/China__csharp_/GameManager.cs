@@ -54,6 +54,7 @@ public class GameManager : MonoBehaviour {
     void Awake() {
         if (instance != null && instance != this) {
             Destroy(gameObject);
+            return;
         }
         instance = this;
         print("awake");
@@ -260,7 +261,7 @@ public class GameManager : MonoBehaviour {
 	
 	public void RemoveFromManagerList( CamManager cam) {
 		
-		for(int i= 0; i < camManagersList.Count; i++) {
+		for(int i= camManagersList.Count - 1; i >= 0; i--) {
 			if(camManagersList[i] == cam) {
 				camManagersList.RemoveAt(i);
 			}
