@@ -182,7 +182,7 @@ public class Room4Tests
 		Has();
 	}
 
-	// J5: the frozen meat, cooked in the microwave (door, dial, button), goes in the pan.
+	// J5: the frozen meat, cooked in the microwave (door, dial, button; a run with nothing inside cooks nothing), goes in the pan.
 	[Fact]
 	public void FrozenMeatIsCookedInTheMicrowaveAndGoesInThePan()
 	{
@@ -191,6 +191,9 @@ public class Room4Tests
 		Scene.Tap(fi.meat);
 		Has("rawmeat");
 		Scene.Tap(mw.camTarget);
+		Scene.Tap(mw.dial);
+		Scene.Tap(micButton, 4f);
+		Assert.False(mw.cookingDone);
 		Scene.Tap(mw.door);
 		Scene.Drop("rawmeat", mw.meatTarget);
 		Assert.True(mw.meat.activeSelf);

@@ -41,11 +41,12 @@ public class Room4Sink : CamManager {
 			iTween.RotateBy(wallSwitch, iTween.Hash ("x", 0.08f, "time", 0.15f, "easetype", "linear", "oncomplete", "SwitchMoveComplete", "oncompletetarget", this.gameObject));
 			switchPosition = false;
 		}
+		switchMoving = true;
 	}
 	
 	public void SwitchMoveComplete()
 	{
-		
+		switchMoving = false;
 	}
 
 	public override void MouseDown () {

@@ -51,6 +51,7 @@ public class Room4StoveDrawerLeft : CamManager {
 			AudioController.Play("CloseDrawer");
 			iTween.MoveBy(drawer, iTween.Hash ("z", 1.2f, "time", 0.55f, "easetype", "EaseOutQuad", "oncomplete", "DrawerMoveComplete", "oncompletetarget", this.gameObject));
 			drawerOpened = false;
+			knife.collider.enabled = false;
 		}
 		drawerMoving = true;
 	}

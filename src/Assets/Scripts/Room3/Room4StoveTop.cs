@@ -65,6 +65,7 @@ public class Room4StoveTop : CamManager {
 			burnerSteam.enableEmission = true;
 			InitSmoke();
 		}
+		knobMoving = true;
 		AudioController.Play("TurnStoveKnob");
 	}
 	

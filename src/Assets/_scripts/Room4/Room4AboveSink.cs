@@ -146,7 +146,7 @@ public class Room4AboveSink : CamManager {
 	public void DoorMovementComplete()
 	{
 		doorsMoving = false;
-		turnstyle.collider.enabled = true;
+		turnstyle.collider.enabled = doorsOpen;
 	}
 	
 	public override void MouseDown () {

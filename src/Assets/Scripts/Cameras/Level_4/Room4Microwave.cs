@@ -187,7 +187,7 @@ public class Room4Microwave : CamManager {
 		dialTurned = false;
 		cooking = false;
 
-		if (correctButtonPressed == true) {
+		if (correctButtonPressed == true && meat.activeSelf == true) {
 			meat.renderer.material.SetTexture("_MainTex", cookedTexture);
 			cookingDone = true;
 		}

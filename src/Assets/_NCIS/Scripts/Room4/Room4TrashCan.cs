@@ -66,11 +66,11 @@ public class Room4TrashCan : CamManager
 	
 	public void BinMoveComplete()
 	{
+		binMoving = false;
 		if(!inScene)
 		{
 			CloseTop();
 		}
-		binMoving = false;
 	}
 	
 	public void CloseTopComplete()
