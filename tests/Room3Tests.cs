@@ -114,7 +114,8 @@ public class Room3Tests
 		Inspect(31);
 		Tap(cutter.blade);
 		Scene.gm.CloseInspectObject();
-		Tap(work.camTarget, box.camTarget);
+		Tap(work.camTarget, box.camTarget, box.oilcan);
+		Has("boxcutter");
 		Scene.Drop("boxcutter", box.cutBoxTarget, 2.5f);
 		Tap(box.oilcan);
 		Has("oilcan");
@@ -164,6 +165,10 @@ public class Room3Tests
 	public void J5_TwoLatchesOpenTheSuitcaseForTheSaw()
 	{
 		Build();
+		Tap(suit.camTarget);
+		Scene.Back();
+		Tap(zoom.camTarget);
+		Assert.Empty(Scene.gm.camManagersList);
 		Tap(suit.camTarget, suit.latch1, suit.latch2, suit.suitcaseLid, suit.saw);
 		Has("saw");
 		Assert.True(zoom.camTarget.collider.enabled);

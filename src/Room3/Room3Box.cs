@@ -67,7 +67,7 @@ public class Room3Box : CamManager {
 	
 	public override void EnterCam() {
 		if (!boxOpen) {cutBoxTarget.collider.enabled = true;}
-		if (!oilcanTaken) {oilcan.collider.enabled = true;}
+		if (boxOpen && !oilcanTaken) {oilcan.collider.enabled = true;}
 	}
 	
 	public override void ExitCam() {

@@ -79,8 +79,8 @@ public class Room3CoffinLock : CamManager {
 	
 	public override void EnterCam() {
 		if (!coffinOpen) {coffinLid.collider.enabled = true;}
-		jawTarget.collider.enabled = true;
-		if (jawAdded) {
+		if (coffinOpen) {jawTarget.collider.enabled = true;}
+		if (jawAdded && naggingFX != null) {
 			FadeTo(startVolume);
 		}
 	}

@@ -27,6 +27,7 @@ public class Room3InspectPuzzleBox : InspectItemManager {
 	public Material tileMatB;
 	public int tileIndex;
 	public bool tileSelected;
+	public bool tileMoving;
 	public bool tilePuzzleSolved;
 	public bool lockFaceOpen;
 	public int numKeysInserted;
@@ -167,8 +168,8 @@ public class Room3InspectPuzzleBox : InspectItemManager {
 	//Puzzle 2
 	////////////////////////////////////////////
 	public void ClickTile(int tileNum) {
-		//Puzzle solved
-		if(tilePuzzleSolved) {
+		//Puzzle solved or tile moving
+		if(tilePuzzleSolved || tileMoving) {
 			return;
 		}
 		AudioController.Play("TilePressed");
@@ -187,9 +188,11 @@ public class Room3InspectPuzzleBox : InspectItemManager {
 			iTween.MoveBy(tileSelectedObject, iTween.Hash("y", 0.15f, "time", 0.06f, "easetype", "linear", "oncomplete", "TileMoveComplete", "oncompletetarget", gameObject));
 			tileSelected = false;
 		}
+		tileMoving = true;
 	}
 	//Callback
 	public void TileMoveComplete() {
+		tileMoving = false;
 		if(!tileSelected) {
 			tileList[tileIndex].renderer.material = tileMatA;
 		}

@@ -54,7 +54,7 @@ public class Room3LightSwitch : CamManager {
 	
 	//Animate complete callback
 	public void SwitchMoveComplete() {
-		if(!room3FuseManager.fusesSetCorrectly && !switchPosition) {
+		if(!room3FuseManager.fusesSetCorrectly && switchPosition) {
 			CalloutManager.instance.ShowCallout("Nothing happens.");	
 		}
 		switchMoving = false;

@@ -100,7 +100,7 @@ public class Room3SoupCans : CamManager {
 		foreach(GameObject can in turnCanList) {
 			can.collider.enabled = true;
 		}
-		if(!keyTaken)
+		if(canMoved && !keyTaken)
 			key.collider.enabled = true;
 	}
 	

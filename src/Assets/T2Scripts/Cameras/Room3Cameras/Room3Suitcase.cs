@@ -103,6 +103,6 @@ public class Room3Suitcase : CamManager {
 		latch2.collider.enabled = false;
 		suitcaseLid.collider.enabled = false;
 		saw.collider.enabled = false;
-		zoomCamTarget.collider.enabled = true;
+		zoomCamTarget.collider.enabled = false;
 	}
 }

@@ -38,6 +38,8 @@ public class Room3SuitcaseZoom : CamManager {
 	}
 	
 	public void MoveClothes() {
+		if(sweaterMoving)
+			return;
 		AudioController.Play("SlideClothes");
 		iTween.MoveBy(sweater, iTween.Hash("x", -0.5f, "time", 0.5f, "easetype", "EaseOutQuad", "oncomplete", "SweaterMoveComplete", "oncompletetarget", gameObject));
 		sweaterMoving = true;

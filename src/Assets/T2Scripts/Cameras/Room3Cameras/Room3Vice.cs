@@ -26,6 +26,7 @@ public class Room3Vice : CamManager {
 
 	public void ApplyCleaner() {
 		MyCamera myCam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		leverMoving = true;
 		OpenVice();
 		AudioController.Play("Oilcan");
 		myCam.flashUI.RemoveItem("oilcan");
