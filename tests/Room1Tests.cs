@@ -10,7 +10,7 @@ public class Room1Tests
 	Room1Table table; Room1InspectPen pen; Room1DrainFloor drain; Room1RouterBox box; Room1RouterBoxLock boxLock;
 	Room1RouterBoxBottom bottom; Room1RouterBoxPuzzle puzzle; Room1Ring1 ring; LightbulbManager lamp; Room1Lever lever;
 	Room1Sink sink; Room1Dumbwaiter dumbwaiter; Room1CombinationManager symbols; Room1InspectMouse mouse;
-	Room1InspectMouseWindingKey woundMouse; Room1MouseHoleA holeA; Room1MouseHoleB holeB; Room1MouseHoleD holeD; Room1ControlPanel panel;
+	Room1InspectMouseWindingKey woundMouse; Room1MouseHoleA holeA; Room1MouseHoleB holeB; Room1MouseHoleC holeC; Room1MouseHoleD holeD; Room1ControlPanel panel;
 	GameObject wallRing, keyHole;
 	GameObject[] irons = new GameObject[4], arrows = new GameObject[9], switches = new GameObject[6];
 
@@ -32,6 +32,7 @@ public class Room1Tests
 		pillow = Add<Room1Pillow>(); pillow.pillow = Click<ClickPillow>(); pillow.coin = Click<PickUpCoin>();
 		pillow.boltTarget = Tagged("BedBolt"); pillow.liftBedHitTarget = Click<ClickBedHandle>();
 		bedBolt = Add<Room1BedBolt>(); bed = Add<Room1BedHandle>(); holeD = Add<Room1MouseHoleD>();
+		holeD.placeMouseTarget = Tagged("MouseHoleD"); holeD.mouse = Click<PickupMouseD>();
 		table = Add<Room1Table>(); table.drawerHitTarget = Click<ClickDrawer>(); table.bulb = Click<TakeLightbulb>(); table.pen = Click<PickUpPen>();
 		pen = Add<Room1InspectPen>(); pen.itemIndex = 6; pen.penTop = Behind(); pen.penBottom = Behind();
 		pen.penButton = Click<ClickPenButton>(); pen.penTopTarget = Click<ClickPenTop>(); pen.lockPick = Click<ClickLockPick>();
@@ -65,6 +66,7 @@ public class Room1Tests
 		for (int i = 0; i < 6; i++) { ClickMouseButtonWindingKeyMouse s = Add<ClickMouseButtonWindingKeyMouse>(); s.switchNum = i + 1; switches[i] = s.gameObject; }
 		holeA = Add<Room1MouseHoleA>(); holeA.placeMouseTarget = Tagged("MouseHoleA"); holeA.mouse = Click<PickupMouseA>();
 		holeA.floorButton = holeB.buttonOnFloor; holeA.holeBCalloutTarget = holeB.calloutTarget = Scene.Make("holeBCallout");
+		holeC = Add<Room1MouseHoleC>(); holeC.placeMouseTarget = Tagged("MouseHoleC"); holeC.mouse = Click<PickupMouseC>();
 		Add<Room1TransitionManager>();
 		panel = Add<Room1ControlPanel>(); panel.elevatorButtonTarget = Tagged("ElevatorButton"); panel.elevatorButton = Click<ClickElevatorButton>();
 		panel.crashCam = Add<CrashCamAnimationListener>("CrashCam").gameObject;
@@ -454,5 +456,40 @@ public class Room1Tests
 		Inv.RemoveAt(0);
 		Scene.Tap(pillow.coin);
 		Assert.Contains("coin", Inv);
+	}
+
+	[Fact]
+	public void AFullInventoryLeavesTheMiceTheWeightAndTheButtonWhereTheyLie()
+	{
+		LowerLamp();
+		Scene.Back();
+		holeD.camTarget.collider.enabled = true; // the bed is lifted
+		CamManager[] holes = { holeA, holeC, holeD };
+		GameObject[] targets = { holeA.placeMouseTarget, holeC.placeMouseTarget, holeD.placeMouseTarget };
+		GameObject[] mice = { holeA.mouse, holeC.mouse, holeD.mouse };
+		Give("mouse", "mouse", "mouse");
+		for (int i = 0; i < 3; i++) { Scene.Tap(holes[i].camTarget); Scene.Drop("mouse", targets[i]); Scene.Back(); }
+		for (int i = 0; i < Scene.ui.slotCount; i++) Give("item" + i);
+		for (int i = 0; i < 3; i++)
+		{
+			Scene.Tap(holes[i].camTarget);
+			Scene.Tap(mice[i]);
+			Scene.Back();
+			Scene.Tap(holes[i].camTarget);
+			Assert.True(mice[i].activeSelf && mice[i].collider.enabled);
+			Assert.False(targets[i].collider.enabled);
+			Scene.Back();
+		}
+		Assert.True(holeA.mouseOnFloor && holeC.mouseOnFloor && holeD.mouseOnFloor);
+		Scene.Tap(lever.camTarget);
+		Scene.Tap(lever.weight);
+		Assert.True(lever.weightInserted && lever.weight.activeSelf);
+		Scene.Back();
+		Scene.Tap(holeB.camTarget);
+		Scene.Tap(holeB.buttonOnFloor);
+		Assert.True(holeB.buttonOnFloor.activeSelf);
+		Inv.RemoveAt(0);
+		Scene.Tap(holeB.buttonOnFloor);
+		Assert.True(holeB.buttonTaken && Inv.Contains("button"));
 	}
 }

@@ -29,7 +29,7 @@ public class LightningManager : MonoBehaviour {
 					//get the animation count
 					int anims = _light.animation.GetClipCount();
 					//pick a random one
-					string rand = (Random.Range(1, anims)).ToString();
+					string rand = (Random.Range(1, anims + 1)).ToString();
 					print ("playing anim=" + rand);
 					_light.animation.Play(animationName + rand);
 				}

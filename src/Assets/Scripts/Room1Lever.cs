@@ -44,13 +44,13 @@ public class Room1Lever : CamManager {
 		}
 		
 		if(weightInserted){
-			AudioController.Play("TakeRingUnit");
-			weight.SetActive(false);
-			
 			MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 			if(!cam.flashUI.VerifyInventoryRoom()){
 				return;
 			}
+			AudioController.Play("TakeRingUnit");
+			weight.SetActive(false);
+			
 			cam.flashUI.GetItem("weight");
 			
 			weightInserted = false;

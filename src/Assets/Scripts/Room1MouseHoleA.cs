@@ -31,10 +31,6 @@ public class Room1MouseHoleA : CamManager {
 	
 	public void PickUpMouse(){
 		
-		placeMouseTarget.collider.enabled = true;
-		mouseOnFloor = false;
-		AudioController.Play("TakeMouse");
-		
 		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		
 		//Check if we have mouse/mousewindingkey in stayflash, if so eq the windingkey
@@ -42,6 +38,9 @@ public class Room1MouseHoleA : CamManager {
 		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
+		placeMouseTarget.collider.enabled = true;
+		mouseOnFloor = false;
+		AudioController.Play("TakeMouse");
 		if(room1InspectMouse.windingKeyRunning){
 			cam.flashUI.GetItem("mousewindingkey");
 		}else{

@@ -36,12 +36,12 @@ public class Room1MouseHoleB : CamManager {
 	}
 	
 	public void TakeElevatorButton(){
-		buttonOnFloor.SetActive(false);
-		AudioController.Play("TakeCoin");
 		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
+		buttonOnFloor.SetActive(false);
+		AudioController.Play("TakeCoin");
 		
 		//add in elevator button itm
 		cam.flashUI.GetItem("button");
@@ -50,12 +50,12 @@ public class Room1MouseHoleB : CamManager {
 	}
 	
 	public void TakeBucket(){
-		AudioController.Play("TakeBucket");
 		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		//Add bucket & mouse flash item
 		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
+		AudioController.Play("TakeBucket");
 		cam.flashUI.GetItem("bucket");
 		
 		bucket.SetActive(false);
@@ -71,7 +71,11 @@ public class Room1MouseHoleB : CamManager {
 		}
 		mouseOnFloor = false;
 		AudioController.Play("TakeMouse");
-		cam.flashUI.GetItem("mouse");
+		if(room1InspectMouse.windingKeyRunning){
+			cam.flashUI.GetItem("mousewindingkey");
+		}else{
+			cam.flashUI.GetItem("mouse");	
+		}
 		GameManager.instance.SwapCursor("pointer", true);
 		mouse.collider.enabled = false;
 		mouse.SetActive(false);

@@ -23,15 +23,15 @@ public class Room1MouseHoleC : CamManager {
 	}
 	
 	public void PickUpMouse(){
-		placeMouseTarget.collider.enabled = true;
-		mouseOnFloor = false;
-		AudioController.Play("TakeMouse");
 		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		//Check if we have mouse/mousewindingkey in stayflash, if so eq the windingkey
 		//else equip the mouse
 		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
+		placeMouseTarget.collider.enabled = true;
+		mouseOnFloor = false;
+		AudioController.Play("TakeMouse");
 		if(room1InspectMouse.windingKeyRunning){
 			cam.flashUI.GetItem("mousewindingkey");
 		}else{

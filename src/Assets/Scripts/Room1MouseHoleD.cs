@@ -25,9 +25,6 @@ public class Room1MouseHoleD : CamManager {
 	
 	public void PickUpMouse(){
 		print ("hole d pick up mouse called");
-		placeMouseTarget.collider.enabled = true;
-		mouseOnFloor = false;
-		AudioController.Play("TakeMouse");
 		
 		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		
@@ -36,6 +33,9 @@ public class Room1MouseHoleD : CamManager {
 		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
+		placeMouseTarget.collider.enabled = true;
+		mouseOnFloor = false;
+		AudioController.Play("TakeMouse");
 		if(room1InspectMouse.windingKeyRunning){
 			cam.flashUI.GetItem("mousewindingkey");
 		}else{

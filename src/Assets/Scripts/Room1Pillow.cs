@@ -19,11 +19,11 @@ public class Room1Pillow : CamManager {
 	}
 	
 	public void PickUpCoin(){
-		AudioController.Play("GenericPickup");
 		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
+		AudioController.Play("GenericPickup");
 		cam.flashUI.GetItem("coin");
 		coin.SetActive(false);
 		coinTaken = true;

@@ -42,11 +42,11 @@ public class Room1Ring1 : CamManager {
 			animating = true;
 		}
 		else {
-			AudioController.Play("TakeRingUnit");
 			MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 			if(!camera.flashUI.VerifyInventoryRoom()) {
 				return;
 			}
+			AudioController.Play("TakeRingUnit");
 			ringUnit.SetActive(false);
 			camera.flashUI.GetItem("weight");
 			camTarget.SetActive(false);

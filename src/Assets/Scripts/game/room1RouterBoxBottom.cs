@@ -17,11 +17,11 @@ public class Room1RouterBoxBottom : CamManager {
 	}
 	
 	public void PickUpWrench() {
-		AudioController.Play("TakeWrench");
 		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(!camera.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
+		AudioController.Play("TakeWrench");
 		camera.flashUI.GetItem("wrench");
 		wrench.SetActive(false);
 		wrenchTaken = true;

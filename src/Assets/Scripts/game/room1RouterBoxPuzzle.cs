@@ -104,7 +104,7 @@ public class Room1RouterBoxPuzzle : CamManager {
 			room1Sink.DrainSink();
 			puzzleSolved = true;
 			int camManagersCount = GameManager.instance.camManagersList.Count;
-			if(GameManager.instance.camManagersList[camManagersCount - 1] == this) {
+			if(camManagersCount > 0 && GameManager.instance.camManagersList[camManagersCount - 1] == this) {
 				GameManager.instance.SwitchCam(room1Sink);
 			}
 			arrowRotating = true;

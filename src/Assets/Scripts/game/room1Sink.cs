@@ -38,11 +38,11 @@ public class Room1Sink : CamManager {
 	}
 	
 	public void PickUpEmptyBucket() {
-		AudioController.Play("BucketFromWater");
 		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(!camera.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
+		AudioController.Play("BucketFromWater");
 		camera.flashUI.GetItem("emptybucket");
 		sinkBucket.SetActive(false);
 		GameManager.instance.SwapCursor("pointer");
@@ -60,11 +60,11 @@ public class Room1Sink : CamManager {
 	}
 	
 	public void PickUpWindingKey() {
-		AudioController.Play("TakeWindingKey");
 		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(!camera.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
+		AudioController.Play("TakeWindingKey");
 		camera.flashUI.GetItem("windingkey");
 		windingKey.SetActive(false);
 		GameManager.instance.SwapCursor("pointer");
@@ -76,6 +76,7 @@ public class Room1Sink : CamManager {
 			return;
 		}
 		AudioController.Play("SinkNozzle");
+		nozzleAnimating = true;
 		if(!sinkNozzleTurned) {
 			iTween.RotateTo(sinkNozzle, iTween.Hash("y", -19f, "time", 0.3f, "easetype", "EaseOutSine", "oncomplete", "TurnNozzleComplete", "oncompletetarget", this.gameObject));
 			sinkNozzleTurned = true;

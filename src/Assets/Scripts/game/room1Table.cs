@@ -60,11 +60,11 @@ public class Room1Table : CamManager {
 	}
 	
 	public void TakePen() {
-		AudioController.Play("TakePen");
 		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(!camera.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
+		AudioController.Play("TakePen");
 		camera.flashUI.GetItem("pen");
 		pen.SetActive(false);
 		penTaken = true;

@@ -32,7 +32,7 @@ public class Room1Valve : CamManager {
 				AudioController.Play("ValveSpin");
 				rotationSqueaked = true;
 			}
-			else {
+			else if(rotationMod <= 180 || rotationMod >= 200) {
 				rotationSqueaked = false;
 			}
 		}
