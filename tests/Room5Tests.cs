@@ -115,6 +115,18 @@ public class Room5Tests
 	}
 
 	[Fact]
+	public void FlippedDeskMouseKeepsItsCoverAfterLeaving()
+	{
+		ClickTurnMouse turn = Scene.Make("MouseUnderside").AddComponent<ClickTurnMouse>();
+		turn.room5DeskRight = dr;
+		Enter(dr);
+		Scene.Tap(turn);
+		Scene.Back();
+		Enter(dr);
+		Assert.True(dr.mouseFlipped && dr.mouseCover.collider.enabled);
+	}
+
+	[Fact]
 	public void Job03_FloorboardHidesTheBrassBall()
 	{
 		ui.GetItem("letteropener"); mouse.mouseCoverRemoved = true;   // jobs 1, 2: the opener is used up here
@@ -216,6 +228,8 @@ public class Room5Tests
 		Assert.Equal(new[] { "lockpick" }, inv);
 		Scene.Back();
 		Scene.Tap(fc.drawerHitTarget);
+		Scene.Back();                                        // leave the open drawer and come back: the folder still opens
+		Enter(fc);
 		Scene.Tap(fc.folderCover);
 		Scene.Tap(fc.paper);
 		Assert.Equal(new[] { "lockpick", "officepaper" }, inv);
@@ -324,9 +338,25 @@ public class Room5Tests
 		Scene.Tap(sl.puzzleUnit, 4f);
 		Assert.False(sl.safeUnlocked || sl.safeOpened);
 		cs.embezzleComplete = true;                          // job 14
-		Scene.Tap(sl.puzzleUnit, 4f);
+		Scene.Tap(sl.puzzleUnit, 5f);
 		Assert.True(sl.safeUnlocked && sl.safeOpened && si.camTarget.activeSelf);
 		Assert.Empty(Scene.gm.camManagersList);
+		float open = sl.safeDoor.transform.eulerAngles.y;
+		Scene.Tap(sl.safeHandle, 4f);                        // the handle of the open safe: the door stays where it is
+		Assert.Equal(open, sl.safeDoor.transform.eulerAngles.y, 1);
+		Assert.Single(AudioController.played, "OpenSafe");
+	}
+
+	[Fact]
+	public void SafeOpensWhenLeftBeforeItSendsTheCameraBack()
+	{
+		cs.embezzleComplete = true;                          // job 14
+		Enter(sl);
+		Scene.Tap(sl.smallDoor);
+		Scene.Tap(sl.puzzleUnit, 0.1f);
+		Scene.Back();                                        // back before the safe sends the camera back itself
+		Engine.Run(4f);
+		Assert.True(sl.safeOpened && si.camTarget.activeSelf);
 	}
 
 	[Fact]

@@ -39,7 +39,7 @@ public class Room5SafeLock : CamManager
 				}
 				
 				public void ClickSafeHandleComplete () {
-						if (safeUnlocked == true) {
+						if (safeUnlocked == true && safeOpened == false) {
 								AudioController.Play ("OpenSafe");
 								iTween.RotateBy (safeDoor, iTween.Hash("y", -0.23f, "time", 1.5f, "easetype", "EaseOutQuad", "oncomplete", "ClickSafeOpen", "oncompletetarget", gameObject));
 								safeDoor.collider.enabled = false;
@@ -65,7 +65,7 @@ public class Room5SafeLock : CamManager
 				
 				public void SendBackCam () {
 						int managerListCount = GameManager.instance.camManagersList.Count;
-						if (GameManager.instance.camManagersList[managerListCount-1] == this) {
+						if (managerListCount > 0 && GameManager.instance.camManagersList[managerListCount-1] == this) {
 								GameManager.instance.RewindCam ();
 						}
 						safeHandleMoving = false;

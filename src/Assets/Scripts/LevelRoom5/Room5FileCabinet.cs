@@ -159,6 +159,7 @@ public class Room5FileCabinet : CamManager
 	public override void EnterCam() {
 		
 		drawerHitTarget.collider.enabled = true;
+		folderCover.collider.enabled = drawerOpen;
 		paper.collider.enabled = true;
 		
 		// enable access to keyhole

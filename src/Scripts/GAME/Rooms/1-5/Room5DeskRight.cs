@@ -169,6 +169,8 @@ public class Room5DeskRight : CamManager {
 	
 	public override void EnterCam(){
 		flipMouse.collider.enabled=true;
+		mouseCover.collider.enabled=mouseFlipped&&!mouseCoverRemoved;
+		mouseBall.collider.enabled=mouseCoverRemoved;
 		
 		print(drawerOpen+"dddd");
 		print(paperClipTaken+"dddd");
