@@ -507,6 +507,25 @@ public class Room2Tests
 		Hint(() => ec.templateAddedToWall = true, "The flammable spray paint in the safe could be my button out of here!");
 	}
 
+	[Fact]
+	public void ChainTappedWhileAnotherIsPulledCanBePulledAfterIt()
+	{
+		Scene.New(2);
+		ChainManager manager = Scene.Add<ChainManager>();
+		WheelWindowRotate wheel = Scene.Add<WheelWindowRotate>();
+		wheel.speedyDirectionTurnyTurnTurn = 1;
+		manager.wheelWindow = wheel.gameObject;
+		ChainClick a = Scene.Add<ChainClick>(), b = Scene.Add<ChainClick>();
+		a.chainStart = manager.gameObject; // the first chain's pull clip ends on the manager
+		Scene.Start(manager, wheel, a, b);
+		Scene.Tap(a);
+		Scene.Tap(b);
+		Assert.Equal(-1, wheel.speedyDirectionTurnyTurnTurn);
+		Scene.ClipEvent(a.chainStart, "PullChainComplete");
+		Scene.Tap(b);
+		Assert.Equal(1, wheel.speedyDirectionTurnyTurnTurn);
+	}
+
 	// Press on the tile, move the pointer, release.
 	static void Drag(GameObject tile, Vector3 to)
 	{

@@ -13,7 +13,7 @@ public class ChainClick : MonoBehaviour {
 	}
 	
 	void MouseDown() {
-		if (!chainPulled) {
+		if (!chainPulled && !chainManager.chainAnimating) {
 			chainManager.PullChain(chainNum,chainStart);
 			chainPulled = true;
 		}

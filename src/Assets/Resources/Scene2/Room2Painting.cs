@@ -33,7 +33,7 @@ public class Room2Painting : CamManager
         AudioController.Play("DropPainting");
         paintingFallen = true;
         painting.collider.enabled = false;
-        safeHandle.collider.enabled = true;
+        safeHandle.collider.enabled = !safeOpened;
     }
 
     public void ClickSafeHandle()

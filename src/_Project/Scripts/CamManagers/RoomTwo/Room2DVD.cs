@@ -238,7 +238,7 @@ public class Room2DVD : CamManager
 			dvdTray.collider.enabled = false;
 			if(clockDiskInserted)
 			{
-				clockDisk.collider.enabled = true;
+				clockDisk.collider.enabled = false;
 			}
 		}
 		trayMoving = true;
