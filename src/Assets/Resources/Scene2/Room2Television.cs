@@ -56,7 +56,7 @@ public class Room2Television : CamManager
             
             if (spinnerVelocityList[i - 1] > 0)
             {
-                spinnerVelocityList[i - 1] = System.Math.Max(0f, spinnerVelocityList[i - 1] - 0.07f);
+                spinnerVelocityList[i - 1] = Mathf.Max(0f, spinnerVelocityList[i - 1] - 0.07f);
             }
             
         }
