@@ -85,8 +85,8 @@ public class GameManager : MonoBehaviour {
                 rootHotSpotList.Add(cm.camTarget);
             }
 
-            InspectItemManager tmp =  _obj.GetComponent<InspectItemManager>();
-            if(tmp != null) {
+            InspectItemManager itemManager =  _obj.GetComponent<InspectItemManager>();
+            if(itemManager != null) {
                 inspectableItemList.Add( _obj );
                 _obj.SetActive(true);
             }
@@ -722,9 +722,9 @@ public class GameManager : MonoBehaviour {
         print ("on level was loaded - ilevel = " + iLevel);        
         if(iLevel == 2) {
             myCam.flashUI.LoadLevelComplete();
-			int t = ReadLevelData(0);
-            print("level 1 loaded show tutorial? = " + t);
-            if(t == 1) {
+			int firstLevelProgress = ReadLevelData(0);
+            print("level 1 loaded show tutorial? = " + firstLevelProgress);
+            if(firstLevelProgress == 1) {
                 print("show tutorial!!!");
                 tutorialRunning = true;
                 myCam.flashUI.ShowTutorial();
@@ -804,11 +804,11 @@ public class GameManager : MonoBehaviour {
         GameObject gameItem = null;
         
         foreach ( GameObject _obj in inspectableItemList ){
-            InspectItemManager tmp =  _obj.GetComponent<InspectItemManager>();
-            if(inspectItemIndex != 0 && tmp.itemIndex == inspectItemIndex) {
-                tmp.EndInspect();
+            InspectItemManager itemManager =  _obj.GetComponent<InspectItemManager>();
+            if(inspectItemIndex != 0 && itemManager.itemIndex == inspectItemIndex) {
+                itemManager.EndInspect();
             }
-            if(tmp.itemIndex == itemIndex) {
+            if(itemManager.itemIndex == itemIndex) {
                 inspectItem =  _obj.GetComponent<InspectItemManager>();
                 gameItem = _obj;
             }
@@ -870,8 +870,8 @@ public class GameManager : MonoBehaviour {
         InspectItemManager inspectItem = null;
         GameObject gameItem = null;
         foreach ( GameObject _obj in inspectableItemList ){
-            InspectItemManager tmp =  _obj.GetComponent<InspectItemManager>();
-            if(tmp.itemIndex == inspectItemIndex) {
+            InspectItemManager itemManager =  _obj.GetComponent<InspectItemManager>();
+            if(itemManager.itemIndex == inspectItemIndex) {
                 inspectItem =  _obj.GetComponent<InspectItemManager>();
                 gameItem = _obj;
             }
@@ -925,10 +925,10 @@ public class GameManager : MonoBehaviour {
 		return PlayerPrefs.GetInt (LevelName);
 	}
 
-	public void WriteLevelData(int vLevelNum, int index)
+	public void WriteLevelData(int vLevelNum, int state)
 	{
 		string LevelName = "level" + vLevelNum;
-		PlayerPrefs.SetInt (LevelName , index);
+		PlayerPrefs.SetInt (LevelName , state);
 	}
 	
 	
