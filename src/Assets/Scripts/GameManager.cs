@@ -303,9 +303,7 @@ public class GameManager : MonoBehaviour {
             if(Camera.main != null) {
                 Camera.main.enabled = false;
             } else {
-                GameObject go;
-                go = GameObject.Find("CrashCam");
-                go.SetActive(false);
+                GameObject.Find("CrashCam").SetActive(false);
                 
             }
         }   
@@ -319,8 +317,7 @@ public class GameManager : MonoBehaviour {
             gameState = "inspect";
         } else {
             print("show main cam");
-            Camera myCam = GameObject.FindWithTag("MainCamera").camera;
-            myCam.enabled = true;  
+            GameObject.FindWithTag("MainCamera").camera.enabled = true;  
         }     
     }
     
@@ -328,8 +325,7 @@ public class GameManager : MonoBehaviour {
         
 		Ray ray;
 		if(gameState != "inspect") {
-            Camera myCam = GameObject.FindWithTag("MainCamera").camera;
-            ray = myCam.ScreenPointToRay(Input.mousePosition);
+            ray = GameObject.FindWithTag("MainCamera").camera.ScreenPointToRay(Input.mousePosition);
         }else {
             ray = inspectCam.ScreenPointToRay(Input.mousePosition);
         }
@@ -716,8 +712,7 @@ public class GameManager : MonoBehaviour {
         
 		MyCamera myCam = MonoBehaviour.FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		
-        GameInitializer gameInit = GameInitializer.instance;
-        gameInit.UnloadAssetBundle();
+        GameInitializer.instance.UnloadAssetBundle();
         
         print ("on level was loaded - ilevel = " + iLevel);        
         if(iLevel == 2) {
@@ -860,8 +855,7 @@ public class GameManager : MonoBehaviour {
         }
         
         
-        Camera myCam = GameObject.FindWithTag("MainCamera").camera;
-        myCam.enabled = true;
+        GameObject.FindWithTag("MainCamera").camera.enabled = true;
         inspectCam.enabled = false;
         inputEnabled = true;
         gameState = "game";
@@ -921,14 +915,12 @@ public class GameManager : MonoBehaviour {
      * *********************************************************/
 	public int ReadLevelData(int vLevelNum)
 	{
-		string LevelName = "level" + vLevelNum;
-		return PlayerPrefs.GetInt (LevelName);
+		return PlayerPrefs.GetInt ("level" + vLevelNum);
 	}
 
 	public void WriteLevelData(int vLevelNum, int state)
 	{
-		string LevelName = "level" + vLevelNum;
-		PlayerPrefs.SetInt (LevelName , state);
+		PlayerPrefs.SetInt ("level" + vLevelNum , state);
 	}
 	
 	
