@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// The core's jobs (core.md §3) played as a player would, then the rules they rest on.
+// GameManager and the classes every level shares, played as a player would, then the rules they rest on.
 public class CoreTests
 {
 	static GameManager gm { get { return Scene.gm; } }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Room 6, the hospital (scene "Hellevator 6", the first level): the four jobs GameManager joins to it.
+// Room 6, the hospital (scene "Hellevator 6", the first level): the item drops GameManager hands to its scripts, and its hint.
 public class Room6Tests
 {
 	static Room6Pillow pillow;
