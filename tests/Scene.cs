@@ -77,7 +77,7 @@ public static class Scene
 				else
 				{
 					UnityEngine.Object[] found = Resources.FindObjectsOfTypeAll(t);
-					if (found.Length > 0 && found[0] != (UnityEngine.Object)c) v = found[0];
+					if (found.Length > 0 && found[0] != c) v = found[0];
 				}
 			}
 			if (v != null) f.SetValue(c, v);
