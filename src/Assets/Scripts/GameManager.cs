@@ -915,12 +915,14 @@ public class GameManager : MonoBehaviour {
      * *********************************************************/
 	public int ReadLevelData(int vLevelNum)
 	{
-		return PlayerPrefs.GetInt ("level" + vLevelNum);
+		string LevelName = "level" + vLevelNum;
+		return PlayerPrefs.GetInt (LevelName);
 	}
 
-	public void WriteLevelData(int vLevelNum, int state)
+	public void WriteLevelData(int vLevelNum, int index)
 	{
-		PlayerPrefs.SetInt ("level" + vLevelNum , state);
+		string LevelName = "level" + vLevelNum;
+		PlayerPrefs.SetInt (LevelName , index);
 	}
 	
 	
