@@ -42,13 +42,13 @@ public class Room1Ring1 : CamManager {
 			animating = true;
 		}
 		else {
-			MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-			if(!camera.flashUI.VerifyInventoryRoom()) {
+			MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+			if(!cam.flashUI.VerifyInventoryRoom()) {
 				return;
 			}
 			AudioController.Play("TakeRingUnit");
 			ringUnit.SetActive(false);
-			camera.flashUI.GetItem("weight");
+			cam.flashUI.GetItem("weight");
 			camTarget.SetActive(false);
 			ringRemoved = true;
 		}

@@ -17,12 +17,12 @@ public class Room1RouterBoxBottom : CamManager {
 	}
 	
 	public void PickUpWrench() {
-		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!camera.flashUI.VerifyInventoryRoom()) {
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
 		AudioController.Play("TakeWrench");
-		camera.flashUI.GetItem("wrench");
+		cam.flashUI.GetItem("wrench");
 		wrench.SetActive(false);
 		wrenchTaken = true;
 	}

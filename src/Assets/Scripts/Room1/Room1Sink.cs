@@ -38,12 +38,12 @@ public class Room1Sink : CamManager {
 	}
 	
 	public void PickUpEmptyBucket() {
-		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!camera.flashUI.VerifyInventoryRoom()) {
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
 		AudioController.Play("BucketFromWater");
-		camera.flashUI.GetItem("emptybucket");
+		cam.flashUI.GetItem("emptybucket");
 		sinkBucket.SetActive(false);
 		GameManager.instance.SwapCursor("pointer");
 		emptyBucketTaken = true;
@@ -60,12 +60,12 @@ public class Room1Sink : CamManager {
 	}
 	
 	public void PickUpWindingKey() {
-		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!camera.flashUI.VerifyInventoryRoom()) {
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
 		AudioController.Play("TakeWindingKey");
-		camera.flashUI.GetItem("windingkey");
+		cam.flashUI.GetItem("windingkey");
 		windingKey.SetActive(false);
 		GameManager.instance.SwapCursor("pointer");
 		keyTaken = true;

@@ -60,12 +60,12 @@ public class Room1Table : CamManager {
 	}
 	
 	public void TakePen() {
-		MyCamera camera = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!camera.flashUI.VerifyInventoryRoom()) {
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()) {
 			return;
 		}
 		AudioController.Play("TakePen");
-		camera.flashUI.GetItem("pen");
+		cam.flashUI.GetItem("pen");
 		pen.SetActive(false);
 		penTaken = true;
 	}
