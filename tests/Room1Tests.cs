@@ -80,7 +80,7 @@ public class Room1Tests
 
 	void LowerLamp() { Give("weight"); Scene.Tap(lever.camTarget); Scene.Drop("weight", lever.leverWeightTarget); }
 
-	// The box is open (jobs 6-7): into the puzzle view, then the arrows turned to the dials' numbers
+	// The box is open: into the puzzle view, then the arrows turned to the dials' numbers
 	void SolveDials()
 	{
 		box.doorLocked = false;
