@@ -94,8 +94,7 @@ public class Room3CoffinLock : CamManager {
 	}
 	
 	public void FadeTo(float target) {
-		Hashtable hash = iTween.Hash("from", naggingFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade");
-		iTween.ValueTo(gameObject, hash);
+		iTween.ValueTo(gameObject, iTween.Hash("from", naggingFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade"));
 	}
 	
 	public void UpdateFade(float target) {

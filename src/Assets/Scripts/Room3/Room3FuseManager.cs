@@ -134,8 +134,7 @@ public class Room3FuseManager : MonoBehaviour
 			{
 				AudioController.Play("FuseDown");
 				fuseIsMoving = true;
-				float raiseDelta = -0.2f;
-				iTween.MoveBy(fuse, iTween.Hash("y", raiseDelta, "time", 0.2f, "easetype", "easeoutsine", "oncomplete", "ResetFuseMovingFlag", "oncompletetarget", gameObject));
+				iTween.MoveBy(fuse, iTween.Hash("y", -0.2f, "time", 0.2f, "easetype", "easeoutsine", "oncomplete", "ResetFuseMovingFlag", "oncompletetarget", gameObject));
 				selectedFuse = null;
 			}
 			// user is rotating fuse that is not currently lifted - swap fuses
@@ -164,8 +163,7 @@ public class Room3FuseManager : MonoBehaviour
 	{
 		fuseIsMoving = true;
 		AudioController.Play("FuseDown");
-		float raiseDelta = -0.2f;
-		iTween.MoveBy(currentFuse, iTween.Hash("y", -raiseDelta, "time", 0.2f, "easetype", "easeoutsine", "oncomplete", "SwapFuses", "oncompletetarget", gameObject));
+		iTween.MoveBy(currentFuse, iTween.Hash("y", 0.2f, "time", 0.2f, "easetype", "easeoutsine", "oncomplete", "SwapFuses", "oncompletetarget", gameObject));
 	}
 	
 	public void SwapFuses()
