@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Room 3, the abandoned factory (rooms/Room3.md §2): one test per job J1-J25, the hint, then the room's rules.
+// Room 3, the abandoned factory: one test per step of the puzzle chain, the hint, then the room's rules.
 public class Room3Tests
 {
 	static List<Component> all;
@@ -107,7 +107,7 @@ public class Room3Tests
 	static void PushFreezer() { wheel.wheelAdded = true; Scene.Tap(fr.freezerPushTarget, 3.5f); }
 
 	[Fact]
-	public void J1_TheBoxCutterWithItsBladeOutOpensTheBoxForTheOilCan()
+	public void TheBoxCutterWithItsBladeOutOpensTheBoxForTheOilCan()
 	{
 		Build();
 		Tap(can.camTarget, can.boxCutter);
@@ -123,7 +123,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J2_OilFreesTheViceAndItsWheel()
+	public void OilFreesTheViceAndItsWheel()
 	{
 		Build();
 		Give("oilcan");
@@ -138,7 +138,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J3_TheWheelOnTheFreezerLetsItBePushedIn()
+	public void TheWheelOnTheFreezerLetsItBePushedIn()
 	{
 		Build();
 		Give("wheel");
@@ -153,7 +153,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J4_ThePickHeadLiesWhereTheFreezerStood()
+	public void ThePickHeadLiesWhereTheFreezerStood()
 	{
 		Build();
 		PushFreezer();
@@ -162,7 +162,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J5_TwoLatchesOpenTheSuitcaseForTheSaw()
+	public void TwoLatchesOpenTheSuitcaseForTheSaw()
 	{
 		Build();
 		Tap(suit.camTarget);
@@ -175,7 +175,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J6_TheSawCutsTheStoolLeg()
+	public void TheSawCutsTheStoolLeg()
 	{
 		Build();
 		Give("saw");
@@ -186,7 +186,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J7_TheStoolLegOnThePickHeadMakesThePickaxe()
+	public void TheStoolLegOnThePickHeadMakesThePickaxe()
 	{
 		Build();
 		Give("pickhead", "stoolleg");
@@ -198,7 +198,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J8_TwoPickaxeBlowsBreakTheFloorToTheCoffin()
+	public void TwoPickaxeBlowsBreakTheFloorToTheCoffin()
 	{
 		Build();
 		Give("pickaxe");
@@ -213,7 +213,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J9_ASoupCanHidesThePadlockKey()
+	public void ASoupCanHidesThePadlockKey()
 	{
 		Build();
 		Tap(soup.camTarget, soup.turnCanList[0]);
@@ -226,7 +226,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J10_ThePadlockKeyUnlocksTheFreezer()
+	public void ThePadlockKeyUnlocksTheFreezer()
 	{
 		Build();
 		Give("padlockkey");
@@ -242,7 +242,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J11_TheScrewdriverChipsThePuzzleBoxOutOfTheIce()
+	public void TheScrewdriverChipsThePuzzleBoxOutOfTheIce()
 	{
 		Build();
 		fr.freezerLocked = false;
@@ -256,7 +256,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J12_ThePhotoLiesUnderTheClothes()
+	public void ThePhotoLiesUnderTheClothes()
 	{
 		Build();
 		zoom.camTarget.collider.enabled = true;
@@ -265,7 +265,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J13_TheDiceAt213GiveKey1()
+	public void TheDiceAt213GiveKey1()
 	{
 		Build();
 		Give("puzzlebox", "photo");
@@ -279,7 +279,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J14_TheBaseballKnocksTheWrenchDown()
+	public void TheBaseballKnocksTheWrenchDown()
 	{
 		Build();
 		Tap(work.camTarget, bottle.camTarget, bottle.baseball, bottle.cleaner, shelf.camTarget);
@@ -292,7 +292,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J15_TheWrenchUnscrewsTheCleaner()
+	public void TheWrenchUnscrewsTheCleaner()
 	{
 		Build();
 		Give("cleaner", "benchwrench");
@@ -305,7 +305,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J16_TheScrewdriverOpensThePaintCanForRagAndFuse3()
+	public void TheScrewdriverOpensThePaintCanForRagAndFuse3()
 	{
 		Build();
 		Give("screwdriver");
@@ -320,7 +320,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J17_CleanerPouredOnTheRag()
+	public void CleanerPouredOnTheRag()
 	{
 		Build();
 		Give("rag", "cleaner");
@@ -333,7 +333,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J18_TheWetRagCleansTheFreezerLabel()
+	public void TheWetRagCleansTheFreezerLabel()
 	{
 		Build();
 		Give("rag");
@@ -347,7 +347,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J19_Fuses1And2FromTheFuseBoxAndTheStep()
+	public void Fuses1And2FromTheFuseBoxAndTheStep()
 	{
 		Build();
 		Tap(wide.camTarget, wide.boxDoor, fbot.camTarget, fbot.fuse, step.camTarget, step.cleanerCalloutTarget);
@@ -366,7 +366,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J20_FusesInOrderAndTheRightWayRoundLightTheRoom()
+	public void FusesInOrderAndTheRightWayRoundLightTheRoom()
 	{
 		Build();
 		Give("photo");
@@ -380,7 +380,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J21_WithTheLightsOnTheStairTopShowsItsClue()
+	public void WithTheLightsOnTheStairTopShowsItsClue()
 	{
 		Build();
 		fm.fusesSetCorrectly = true;
@@ -397,7 +397,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J22_TheGridPatternOnTheTilesGivesKey2()
+	public void TheGridPatternOnTheTilesGivesKey2()
 	{
 		Build();
 		Inspect(40);
@@ -408,7 +408,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J23_BothKeysOpenTheBoxForTheJaw()
+	public void BothKeysOpenTheBoxForTheJaw()
 	{
 		Build();
 		Give("puzzlebox", "puzzkey1", "puzzkey2");
@@ -423,7 +423,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J24_TheJawMakesTheSkeletonHandOverTheLever()
+	public void TheJawMakesTheSkeletonHandOverTheLever()
 	{
 		Build();
 		Give("jawbone");
@@ -440,7 +440,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J25_TheLeverOpensTheElevatorAndEndsTheLevel()
+	public void TheLeverOpensTheElevatorAndEndsTheLevel()
 	{
 		Build();
 		Give("handlever");
