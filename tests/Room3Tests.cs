@@ -16,8 +16,8 @@ public class Room3Tests
 	static Room3InspectBoxCutter cutter; static Room3InspectPickAxe pickaxe; static Room3InspectCleaner cleaner; static Room3InspectRag ragItem;
 	static Room3InspectPuzzleBox pbox; static GameObject pickTop;
 
-	static T A<T>() where T : Component { T c = Scene.Add<T>(); all.Add(c); return c; }
-	static T I<T>(int index) where T : InspectItemManager { T c = A<T>(); c.itemIndex = index; return c; }
+	static T Part<T>() where T : Component { T c = Scene.Add<T>(); all.Add(c); return c; }
+	static T Item<T>(int index) where T : InspectItemManager { T c = Part<T>(); c.itemIndex = index; return c; }
 	static T On<T>(GameObject g) where T : Component { T c = g.AddComponent<T>(); all.Add(c); return c; }
 	// A child object; a die's faces (one-digit names) get no collider.
 	static GameObject Child(GameObject parent, string name, Vector3 euler)
@@ -33,15 +33,15 @@ public class Room3Tests
 	{
 		Scene.New(3);
 		all = new List<Component>();
-		work = A<Room3Workbench>(); box = A<Room3Box>(); can = A<Room3PaintCan>(); vice = A<Room3Vice>(); wheel = A<Room3Wheel>();
-		fr = A<Room3FreezerRight>(); floor = A<Room3Floor>(); suit = A<Room3Suitcase>(); zoom = A<Room3SuitcaseZoom>(); stool = A<Room3Stool>();
-		soup = A<Room3SoupCans>(); lck = A<Room3FreezerLock>(); mess = A<Room3FreezerMess>(); shelf = A<Room3TopShelf>(); bottle = A<Room3CleaningBottle>();
-		fw = A<Room3FloorWrench>(); wide = A<Room3FuseboxWide>(); fbot = A<Room3FuseBoxBottom>(); step = A<Room3BottomStep>(); fbox = A<Room3FuseBox>();
-		fm = A<Room3FuseManager>(); ls = A<Room3LightSwitch>(); top = A<Room3StairTop>(); coffin = A<Room3CoffinLock>(); hand = A<Room3SkeletonHand>();
-		lev = A<Room3ElevatorLever>(); end = A<Room3Ending>(); lights = A<LightMapManager>(); A<Room3HintManager>();
-		cutter = I<Room3InspectBoxCutter>(31); pickaxe = I<Room3InspectPickAxe>(35); cleaner = I<Room3InspectCleaner>(36);
-		ragItem = I<Room3InspectRag>(37); pbox = I<Room3InspectPuzzleBox>(40); pickTop = I<Room3InspectPickTop>(34).gameObject;
-		I<Room3InspectJaw>(45); I<Room3InspectPuzzKey1>(46); I<Room3InspectPuzzKey2>(47);
+		work = Part<Room3Workbench>(); box = Part<Room3Box>(); can = Part<Room3PaintCan>(); vice = Part<Room3Vice>(); wheel = Part<Room3Wheel>();
+		fr = Part<Room3FreezerRight>(); floor = Part<Room3Floor>(); suit = Part<Room3Suitcase>(); zoom = Part<Room3SuitcaseZoom>(); stool = Part<Room3Stool>();
+		soup = Part<Room3SoupCans>(); lck = Part<Room3FreezerLock>(); mess = Part<Room3FreezerMess>(); shelf = Part<Room3TopShelf>(); bottle = Part<Room3CleaningBottle>();
+		fw = Part<Room3FloorWrench>(); wide = Part<Room3FuseboxWide>(); fbot = Part<Room3FuseBoxBottom>(); step = Part<Room3BottomStep>(); fbox = Part<Room3FuseBox>();
+		fm = Part<Room3FuseManager>(); ls = Part<Room3LightSwitch>(); top = Part<Room3StairTop>(); coffin = Part<Room3CoffinLock>(); hand = Part<Room3SkeletonHand>();
+		lev = Part<Room3ElevatorLever>(); end = Part<Room3Ending>(); lights = Part<LightMapManager>(); Part<Room3HintManager>();
+		cutter = Item<Room3InspectBoxCutter>(31); pickaxe = Item<Room3InspectPickAxe>(35); cleaner = Item<Room3InspectCleaner>(36);
+		ragItem = Item<Room3InspectRag>(37); pbox = Item<Room3InspectPuzzleBox>(40); pickTop = Item<Room3InspectPickTop>(34).gameObject;
+		Item<Room3InspectJaw>(45); Item<Room3InspectPuzzKey1>(46); Item<Room3InspectPuzzKey2>(47);
 		// Wired once all exist: Scene.Wire would make a fresh script for a field whose type is not in the scene yet.
 		foreach (Component c in all) Scene.Wire(c);
 		work.boxTarget = box.camTarget; work.cleaningBottleTarget = bottle.camTarget; suit.zoomCamTarget = zoom.camTarget; shelf.wrench = fw.wrench;
