@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Room 3, the abandoned factory (rooms/Room3.md §2): one test per job J1-J25, the hint, then the room's rules.
+// Room 3, the abandoned factory: one test per step of the puzzle chain, the hint, then the room's rules.
 public class Room3Tests
 {
 	static List<Component> all;
@@ -16,8 +16,8 @@ public class Room3Tests
 	static Room3InspectBoxCutter cutter; static Room3InspectPickAxe pickaxe; static Room3InspectCleaner cleaner; static Room3InspectRag ragItem;
 	static Room3InspectPuzzleBox pbox; static GameObject pickTop;
 
-	static T A<T>() where T : Component { T c = Scene.Add<T>(); all.Add(c); return c; }
-	static T I<T>(int index) where T : InspectItemManager { T c = A<T>(); c.itemIndex = index; return c; }
+	static T Part<T>() where T : Component { T c = Scene.Add<T>(); all.Add(c); return c; }
+	static T Item<T>(int index) where T : InspectItemManager { T c = Part<T>(); c.itemIndex = index; return c; }
 	static T On<T>(GameObject g) where T : Component { T c = g.AddComponent<T>(); all.Add(c); return c; }
 	// A child object; a die's faces (one-digit names) get no collider.
 	static GameObject Child(GameObject parent, string name, Vector3 euler)
@@ -33,15 +33,15 @@ public class Room3Tests
 	{
 		Scene.New(3);
 		all = new List<Component>();
-		work = A<Room3Workbench>(); box = A<Room3Box>(); can = A<Room3PaintCan>(); vice = A<Room3Vice>(); wheel = A<Room3Wheel>();
-		fr = A<Room3FreezerRight>(); floor = A<Room3Floor>(); suit = A<Room3Suitcase>(); zoom = A<Room3SuitcaseZoom>(); stool = A<Room3Stool>();
-		soup = A<Room3SoupCans>(); lck = A<Room3FreezerLock>(); mess = A<Room3FreezerMess>(); shelf = A<Room3TopShelf>(); bottle = A<Room3CleaningBottle>();
-		fw = A<Room3FloorWrench>(); wide = A<Room3FuseboxWide>(); fbot = A<Room3FuseBoxBottom>(); step = A<Room3BottomStep>(); fbox = A<Room3FuseBox>();
-		fm = A<Room3FuseManager>(); ls = A<Room3LightSwitch>(); top = A<Room3StairTop>(); coffin = A<Room3CoffinLock>(); hand = A<Room3SkeletonHand>();
-		lev = A<Room3ElevatorLever>(); end = A<Room3Ending>(); lights = A<LightMapManager>(); A<Room3HintManager>();
-		cutter = I<Room3InspectBoxCutter>(31); pickaxe = I<Room3InspectPickAxe>(35); cleaner = I<Room3InspectCleaner>(36);
-		ragItem = I<Room3InspectRag>(37); pbox = I<Room3InspectPuzzleBox>(40); pickTop = I<Room3InspectPickTop>(34).gameObject;
-		I<Room3InspectJaw>(45); I<Room3InspectPuzzKey1>(46); I<Room3InspectPuzzKey2>(47);
+		work = Part<Room3Workbench>(); box = Part<Room3Box>(); can = Part<Room3PaintCan>(); vice = Part<Room3Vice>(); wheel = Part<Room3Wheel>();
+		fr = Part<Room3FreezerRight>(); floor = Part<Room3Floor>(); suit = Part<Room3Suitcase>(); zoom = Part<Room3SuitcaseZoom>(); stool = Part<Room3Stool>();
+		soup = Part<Room3SoupCans>(); lck = Part<Room3FreezerLock>(); mess = Part<Room3FreezerMess>(); shelf = Part<Room3TopShelf>(); bottle = Part<Room3CleaningBottle>();
+		fw = Part<Room3FloorWrench>(); wide = Part<Room3FuseboxWide>(); fbot = Part<Room3FuseBoxBottom>(); step = Part<Room3BottomStep>(); fbox = Part<Room3FuseBox>();
+		fm = Part<Room3FuseManager>(); ls = Part<Room3LightSwitch>(); top = Part<Room3StairTop>(); coffin = Part<Room3CoffinLock>(); hand = Part<Room3SkeletonHand>();
+		lev = Part<Room3ElevatorLever>(); end = Part<Room3Ending>(); lights = Part<LightMapManager>(); Part<Room3HintManager>();
+		cutter = Item<Room3InspectBoxCutter>(31); pickaxe = Item<Room3InspectPickAxe>(35); cleaner = Item<Room3InspectCleaner>(36);
+		ragItem = Item<Room3InspectRag>(37); pbox = Item<Room3InspectPuzzleBox>(40); pickTop = Item<Room3InspectPickTop>(34).gameObject;
+		Item<Room3InspectJaw>(45); Item<Room3InspectPuzzKey1>(46); Item<Room3InspectPuzzKey2>(47);
 		// Wired once all exist: Scene.Wire would make a fresh script for a field whose type is not in the scene yet.
 		foreach (Component c in all) Scene.Wire(c);
 		work.boxTarget = box.camTarget; work.cleaningBottleTarget = bottle.camTarget; suit.zoomCamTarget = zoom.camTarget; shelf.wrench = fw.wrench;
@@ -107,7 +107,7 @@ public class Room3Tests
 	static void PushFreezer() { wheel.wheelAdded = true; Scene.Tap(fr.freezerPushTarget, 3.5f); }
 
 	[Fact]
-	public void J1_TheBoxCutterWithItsBladeOutOpensTheBoxForTheOilCan()
+	public void TheBoxCutterWithItsBladeOutOpensTheBoxForTheOilCan()
 	{
 		Build();
 		Tap(can.camTarget, can.boxCutter);
@@ -123,7 +123,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J2_OilFreesTheViceAndItsWheel()
+	public void OilFreesTheViceAndItsWheel()
 	{
 		Build();
 		Give("oilcan");
@@ -138,7 +138,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J3_TheWheelOnTheFreezerLetsItBePushedIn()
+	public void TheWheelOnTheFreezerLetsItBePushedIn()
 	{
 		Build();
 		Give("wheel");
@@ -153,7 +153,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J4_ThePickHeadLiesWhereTheFreezerStood()
+	public void ThePickHeadLiesWhereTheFreezerStood()
 	{
 		Build();
 		PushFreezer();
@@ -162,7 +162,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J5_TwoLatchesOpenTheSuitcaseForTheSaw()
+	public void TwoLatchesOpenTheSuitcaseForTheSaw()
 	{
 		Build();
 		Tap(suit.camTarget);
@@ -175,7 +175,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J6_TheSawCutsTheStoolLeg()
+	public void TheSawCutsTheStoolLeg()
 	{
 		Build();
 		Give("saw");
@@ -186,7 +186,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J7_TheStoolLegOnThePickHeadMakesThePickaxe()
+	public void TheStoolLegOnThePickHeadMakesThePickaxe()
 	{
 		Build();
 		Give("pickhead", "stoolleg");
@@ -198,7 +198,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J8_TwoPickaxeBlowsBreakTheFloorToTheCoffin()
+	public void TwoPickaxeBlowsBreakTheFloorToTheCoffin()
 	{
 		Build();
 		Give("pickaxe");
@@ -213,7 +213,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J9_ASoupCanHidesThePadlockKey()
+	public void ASoupCanHidesThePadlockKey()
 	{
 		Build();
 		Tap(soup.camTarget, soup.turnCanList[0]);
@@ -226,7 +226,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J10_ThePadlockKeyUnlocksTheFreezer()
+	public void ThePadlockKeyUnlocksTheFreezer()
 	{
 		Build();
 		Give("padlockkey");
@@ -242,7 +242,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J11_TheScrewdriverChipsThePuzzleBoxOutOfTheIce()
+	public void TheScrewdriverChipsThePuzzleBoxOutOfTheIce()
 	{
 		Build();
 		fr.freezerLocked = false;
@@ -256,7 +256,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J12_ThePhotoLiesUnderTheClothes()
+	public void ThePhotoLiesUnderTheClothes()
 	{
 		Build();
 		zoom.camTarget.collider.enabled = true;
@@ -265,7 +265,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J13_TheDiceAt213GiveKey1()
+	public void TheDiceAt213GiveKey1()
 	{
 		Build();
 		Give("puzzlebox", "photo");
@@ -279,7 +279,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J14_TheBaseballKnocksTheWrenchDown()
+	public void TheBaseballKnocksTheWrenchDown()
 	{
 		Build();
 		Tap(work.camTarget, bottle.camTarget, bottle.baseball, bottle.cleaner, shelf.camTarget);
@@ -292,7 +292,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J15_TheWrenchUnscrewsTheCleaner()
+	public void TheWrenchUnscrewsTheCleaner()
 	{
 		Build();
 		Give("cleaner", "benchwrench");
@@ -305,7 +305,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J16_TheScrewdriverOpensThePaintCanForRagAndFuse3()
+	public void TheScrewdriverOpensThePaintCanForRagAndFuse3()
 	{
 		Build();
 		Give("screwdriver");
@@ -320,7 +320,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J17_CleanerPouredOnTheRag()
+	public void CleanerPouredOnTheRag()
 	{
 		Build();
 		Give("rag", "cleaner");
@@ -333,7 +333,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J18_TheWetRagCleansTheFreezerLabel()
+	public void TheWetRagCleansTheFreezerLabel()
 	{
 		Build();
 		Give("rag");
@@ -347,7 +347,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J19_Fuses1And2FromTheFuseBoxAndTheStep()
+	public void Fuses1And2FromTheFuseBoxAndTheStep()
 	{
 		Build();
 		Tap(wide.camTarget, wide.boxDoor, fbot.camTarget, fbot.fuse, step.camTarget, step.cleanerCalloutTarget);
@@ -366,7 +366,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J20_FusesInOrderAndTheRightWayRoundLightTheRoom()
+	public void FusesInOrderAndTheRightWayRoundLightTheRoom()
 	{
 		Build();
 		Give("photo");
@@ -380,7 +380,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J21_WithTheLightsOnTheStairTopShowsItsClue()
+	public void WithTheLightsOnTheStairTopShowsItsClue()
 	{
 		Build();
 		fm.fusesSetCorrectly = true;
@@ -397,7 +397,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J22_TheGridPatternOnTheTilesGivesKey2()
+	public void TheGridPatternOnTheTilesGivesKey2()
 	{
 		Build();
 		Inspect(40);
@@ -408,7 +408,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J23_BothKeysOpenTheBoxForTheJaw()
+	public void BothKeysOpenTheBoxForTheJaw()
 	{
 		Build();
 		Give("puzzlebox", "puzzkey1", "puzzkey2");
@@ -423,7 +423,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J24_TheJawMakesTheSkeletonHandOverTheLever()
+	public void TheJawMakesTheSkeletonHandOverTheLever()
 	{
 		Build();
 		Give("jawbone");
@@ -440,7 +440,7 @@ public class Room3Tests
 	}
 
 	[Fact]
-	public void J25_TheLeverOpensTheElevatorAndEndsTheLevel()
+	public void TheLeverOpensTheElevatorAndEndsTheLevel()
 	{
 		Build();
 		Give("handlever");
