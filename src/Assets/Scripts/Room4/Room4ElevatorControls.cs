@@ -58,8 +58,7 @@ public class Room4ElevatorControls : CamManager {
 		AudioController.Play("TelephoneButton");
 		
 		currentButtonIndex = buttonNum;
-		GameObject thisButton = elevatorButtonList[buttonNum-1];
-		iTween.MoveBy(thisButton, iTween.Hash("x", -0.04f, "time", 0.1f, "easetype", "Linear", "oncomplete", "ElevatorButtonRelease", "oncompletetarget", gameObject));
+		iTween.MoveBy(elevatorButtonList[buttonNum-1], iTween.Hash("x", -0.04f, "time", 0.1f, "easetype", "Linear", "oncomplete", "ElevatorButtonRelease", "oncompletetarget", gameObject));
 		buttonMoving = true;
 		
 		
@@ -115,8 +114,7 @@ public class Room4ElevatorControls : CamManager {
 	
 	public void ElevatorButtonRelease()
 	{
-		GameObject thisButton = elevatorButtonList[currentButtonIndex-1];
-		iTween.MoveBy(thisButton, iTween.Hash("x", 0.04f, "time", 0.1f, "easetype", "Linear", "oncomplete", "PhoneButtonComplete", "oncompletetarget", gameObject));
+		iTween.MoveBy(elevatorButtonList[currentButtonIndex-1], iTween.Hash("x", 0.04f, "time", 0.1f, "easetype", "Linear", "oncomplete", "PhoneButtonComplete", "oncompletetarget", gameObject));
 		if(!doorOpened)
 		{
 			GameManager.instance.camLock = false;

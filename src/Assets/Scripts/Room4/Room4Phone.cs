@@ -59,8 +59,7 @@ public class Room4Phone : CamManager {
 	
 	public void PhoneButtonRelease()
 	{
-		GameObject button = phoneButtonList[currentButtonIndex-1];
-		iTween.MoveBy(button, iTween.Hash ("x", -0.03f, "time", 0.1f, "easetype", "Linear", "oncomplete", "PhoneButtonComplete", "oncompletetarget", this.gameObject));		
+		iTween.MoveBy(phoneButtonList[currentButtonIndex-1], iTween.Hash ("x", -0.03f, "time", 0.1f, "easetype", "Linear", "oncomplete", "PhoneButtonComplete", "oncompletetarget", this.gameObject));		
 	}
 	
 	public void PhoneButtonComplete()

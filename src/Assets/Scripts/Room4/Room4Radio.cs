@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 public class Room4Radio : CamManager {
 	
@@ -37,8 +36,7 @@ public class Room4Radio : CamManager {
 	
 	public void FadeTo(float target)
 	{
-		Hashtable hash = iTween.Hash("from", radioSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade");
-		iTween.ValueTo(gameObject, hash);
+		iTween.ValueTo(gameObject, iTween.Hash("from", radioSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade"));
 	}
 	
 	public void UpdateFade(float target)

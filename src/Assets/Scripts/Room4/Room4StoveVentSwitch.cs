@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 public class Room4StoveVentSwitch : CamManager 
 {
@@ -158,8 +157,7 @@ public class Room4StoveVentSwitch : CamManager
 	
 	public void FadeTo( float target)
 	{
-		Hashtable hash = iTween.Hash( "from", fanLoopSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade");
-		iTween.ValueTo( gameObject, hash ); 
+		iTween.ValueTo( gameObject, iTween.Hash( "from", fanLoopSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade") );
 	}
 	
 	public void UpdateFade( float target )

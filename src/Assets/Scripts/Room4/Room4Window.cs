@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 public class Room4Window : CamManager 
 {
@@ -86,8 +85,7 @@ public class Room4Window : CamManager
 	
 	public void FadeTo( float target)
 	{
-		Hashtable hash = iTween.Hash( "from", exteriorSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade");
-		iTween.ValueTo( gameObject, hash ); 
+		iTween.ValueTo( gameObject, iTween.Hash( "from", exteriorSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade") );
 	}
 	
 	public void UpdateFade( float target )
