@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Room 4, the kitchen ("Hellevator 4"): the puzzle chain J1-J11 of shared/rooms/Room4.md §2, played through the game's classes.
+// Room 4, the kitchen ("Hellevator 4"): its puzzle chain, played through the game's classes.
 public class Room4Tests
 {
 	Room4StoveDoorRight sdr; Room4StoveTimer timer; Room4InspectRecipeBox box; Room4InspectPaperScrap scrap; Room4Freezer fr;
@@ -88,7 +88,7 @@ public class Room4Tests
 
 	static void Inspect(InspectItemManager item) { Scene.gm.InspectObject(item.itemIndex); }
 
-	// J1: the recipe box from the cabinet, its key from the stove timer, the scrap inside, pinned on the freezer.
+	// The recipe box from the cabinet, its key from the stove timer, the scrap inside, pinned on the freezer.
 	[Fact]
 	public void RecipeBoxOpensWithTheTimerKeyAndItsScrapGoesOnTheFreezer()
 	{
@@ -111,7 +111,7 @@ public class Room4Tests
 		Has();
 	}
 
-	// J2: the dog bowl hides the cupboard key; the cupboard's lazy Susan holds the spice bottle; its sprig goes in the pan.
+	// The dog bowl hides the cupboard key; the cupboard's lazy Susan holds the spice bottle; its sprig goes in the pan.
 	[Fact]
 	public void DogBowlKeyOpensTheCupboardAndTheSprigGoesInThePan()
 	{
@@ -140,7 +140,7 @@ public class Room4Tests
 		Has();
 	}
 
-	// J3: the knife from the stove drawer cuts the lemons (it stays in hand while the package is shut); a slice goes in the pan.
+	// The knife from the stove drawer cuts the lemons (it stays in hand while the package is shut); a slice goes in the pan.
 	[Fact]
 	public void KnifeCutsTheLemonsAndASliceGoesInThePan()
 	{
@@ -161,7 +161,7 @@ public class Room4Tests
 		Has("knife");
 	}
 
-	// J4: the soup can from the stove cupboard, opened with the can opener from under the sink, poured in the pan.
+	// The soup can from the stove cupboard, opened with the can opener from under the sink, poured in the pan.
 	[Fact]
 	public void SoupCanIsOpenedAndPouredInThePan()
 	{
@@ -182,7 +182,7 @@ public class Room4Tests
 		Has();
 	}
 
-	// J5: the frozen meat, cooked in the microwave (door, dial, button; a run with nothing inside cooks nothing), goes in the pan.
+	// The frozen meat, cooked in the microwave (door, dial, button; a run with nothing inside cooks nothing), goes in the pan.
 	[Fact]
 	public void FrozenMeatIsCookedInTheMicrowaveAndGoesInThePan()
 	{
@@ -211,7 +211,7 @@ public class Room4Tests
 		Has();
 	}
 
-	// J6: the sprout from the fridge goes in the pan.
+	// The sprout from the fridge goes in the pan.
 	[Fact]
 	public void SproutFromTheFridgeGoesInThePan()
 	{
@@ -225,7 +225,7 @@ public class Room4Tests
 		Has();
 	}
 
-	// J7: with the stove on, the fifth ingredient cooks the poison and the smoke starts.
+	// With the stove on, the fifth ingredient cooks the poison and the smoke starts.
 	[Fact]
 	public void FifthIngredientOnTheLitStoveStartsTheSmoke()
 	{
@@ -240,7 +240,7 @@ public class Room4Tests
 		Assert.Equal("I've got to get this smoke out of here!", ui.callout);
 	}
 
-	// J8: the advertisement's number on the phone brings the package; the knife opens it; its switch starts the vent, which clears the smoke.
+	// The advertisement's number on the phone brings the package; the knife opens it; its switch starts the vent, which clears the smoke.
 	[Fact]
 	public void PhoneNumberBringsTheVentSwitchThatClearsTheSmoke()
 	{
@@ -273,7 +273,7 @@ public class Room4Tests
 		Has();
 	}
 
-	// J9: the potholder from the oven takes the pot off the stove once the smoke is gone; the stove goes off.
+	// The potholder from the oven takes the pot off the stove once the smoke is gone; the stove goes off.
 	[Fact]
 	public void PotholderFromTheOvenTakesThePot()
 	{
@@ -288,7 +288,7 @@ public class Room4Tests
 		Assert.True(top.potRemoved && !top.pot.activeSelf && !top.stoveOn && !top.burnerFire.enableEmission);
 	}
 
-	// J10: the poison goes in Nana's coffee; her portrait turns.
+	// The poison goes in Nana's coffee; her portrait turns.
 	[Fact]
 	public void PoisonInTheCoffeeTurnsThePortrait()
 	{
@@ -304,7 +304,7 @@ public class Room4Tests
 		Assert.Equal("I'm so sorry, Nana...", ui.callout);
 	}
 
-	// J11: 631 on the elevator keypad after the poisoning ends the level: doors shut, ending shown, progress written, achievement.
+	// 631 on the elevator keypad after the poisoning ends the level: doors shut, ending shown, progress written, achievement.
 	[Fact]
 	public void ElevatorCodeEndsTheLevel()
 	{
