@@ -6,9 +6,9 @@ using Xunit;
 // Room 4, the kitchen ("Hellevator 4"): its puzzle chain, played through the game's classes.
 public class Room4Tests
 {
-	Room4StoveDoorRight sdr; Room4StoveTimer timer; Room4InspectRecipeBox box; Room4InspectPaperScrap scrap; Room4Freezer fr;
-	Room4FreezerInterior fi; Room4DogDish dish; Room4AboveSink sink; Room4InspectSpiceBottle bottle; Room4InspectSprig sprig;
-	Room4StoveDrawerLeft drawer; Room4PaperTowels towels; Room4StoveDoorLeft sdl; Room4BelowSink below; Room4InspectSoup soup;
+	Room4StoveDoorRight stoveDoorRight; Room4StoveTimer timer; Room4InspectRecipeBox box; Room4InspectPaperScrap scrap; Room4Freezer freezer;
+	Room4FreezerInterior freezerInterior; Room4DogDish dish; Room4AboveSink aboveSink; Room4InspectSpiceBottle bottle; Room4InspectSprig sprig;
+	Room4StoveDrawerLeft drawer; Room4PaperTowels towels; Room4StoveDoorLeft stoveDoorLeft; Room4BelowSink belowSink; Room4InspectSoup soup;
 	Room4Microwave mw; ClickMicButton micButton; Room4Refrigerator fridge; Room4StoveTop top; Room4TrashCan trash; Room4Phone phone;
 	Room4Window window; Room4InspectPackage pack; Room4InspectVentSwitch ventItem; Room4StoveVentSwitch vent; Room4StoveInterior oven;
 	Room4Table table; Room4Photo1 photo; Room4ElevatorControls lift; Room4Ending ending;
@@ -41,23 +41,23 @@ public class Room4Tests
 	public Room4Tests()
 	{
 		Scene.New(4);
-		sdr = Add<Room4StoveDoorRight>(); sdr.door = On<ClickStoveRightDoor>(); sdr.recipeBox = On<ClickRecipeBox>();
+		stoveDoorRight = Add<Room4StoveDoorRight>(); stoveDoorRight.door = On<ClickStoveRightDoor>(); stoveDoorRight.recipeBox = On<ClickRecipeBox>();
 		timer = Add<Room4StoveTimer>(); timer.recipeBoxKey = On<ClickRecipeBoxKey>();
 		box = Item<Room4InspectRecipeBox>(51); box.paperScrap = On<ClickPaperScrap>(); box.keyTarget = Tagged("RecipeBoxKey");
 		scrap = Item<Room4InspectPaperScrap>(52);
-		fi = Add<Room4FreezerInterior>(); fi.meat = On<ClickFrozenMeat>();
-		fr = Add<Room4Freezer>(); fr.openFreezerTarget = On<OpenKitchenFreezer>(); fr.closeFreezerTarget = On<CloseKitchenFreezer>();
-		fr.paperTarget = Tagged("FreezerDoor"); fr.interiorCamTarget = fi.camTarget = Scene.Make("interiorCamTarget");
+		freezerInterior = Add<Room4FreezerInterior>(); freezerInterior.meat = On<ClickFrozenMeat>();
+		freezer = Add<Room4Freezer>(); freezer.openFreezerTarget = On<OpenKitchenFreezer>(); freezer.closeFreezerTarget = On<CloseKitchenFreezer>();
+		freezer.paperTarget = Tagged("FreezerDoor"); freezer.interiorCamTarget = freezerInterior.camTarget = Scene.Make("interiorCamTarget");
 		dish = Add<Room4DogDish>(); dish.shakeTarget = On<ShakeDogBowl>(); dish.key = On<PickUpDogDishKey>();
 		dish.dogFoodPieces = new List<GameObject> { On<DogfoodAnimationListener>(), Scene.Make("p1"), Scene.Make("p2"), Scene.Make("p3"), Scene.Make("p4") };
-		sink = Add<Room4AboveSink>(); sink.keyHitTarget = Tagged("CupboardLock"); sink.turnstyle = On<ClickLazySusan>(); sink.spiceBottle = On<PickUpSpice>();
+		aboveSink = Add<Room4AboveSink>(); aboveSink.keyHitTarget = Tagged("CupboardLock"); aboveSink.turnstyle = On<ClickLazySusan>(); aboveSink.spiceBottle = On<PickUpSpice>();
 		bottle = Item<Room4InspectSpiceBottle>(55); bottle.cork = On<RemoveBottleTop>(); bottle.sprig = On<TakeSprig>();
 		sprig = Item<Room4InspectSprig>(56);
 		drawer = Add<Room4StoveDrawerLeft>(); drawer.drawer = On<ClickStoveDrawerLeft>(); drawer.knife = On<ClickDrawerKnife>();
 		towels = Add<Room4PaperTowels>(); towels.lemonClickTarget = On<ClickLemonTarget>("LemonTarget");
-		sdl = Add<Room4StoveDoorLeft>(); sdl.door = On<ClickStoveLeftDoor>(); sdl.soupcan = On<PickUpCan>();
+		stoveDoorLeft = Add<Room4StoveDoorLeft>(); stoveDoorLeft.door = On<ClickStoveLeftDoor>(); stoveDoorLeft.soupcan = On<PickUpCan>();
 		Add<Room4AboveStove>();
-		below = Add<Room4BelowSink>(); below.leftDoor = On<ClickSinkDoors>(); below.canOpener = On<PickUpCanOpener>();
+		belowSink = Add<Room4BelowSink>(); belowSink.leftDoor = On<ClickSinkDoors>(); belowSink.canOpener = On<PickUpCanOpener>();
 		soup = Item<Room4InspectSoup>(57); soup.lid = Tagged("SoupCanLid");
 		mw = Add<Room4Microwave>(); mw.door = On<ClickMicrowaveDoor>(); mw.dial = On<ClickMicrowaveDial>(); mw.meat = On<PickUpCookedMeat>();
 		mw.meatTarget = Tagged("Microwave"); micButton = Add<ClickMicButton>(); micButton.buttonNum = 1;
@@ -92,9 +92,9 @@ public class Room4Tests
 	[Fact]
 	public void RecipeBoxOpensWithTheTimerKeyAndItsScrapGoesOnTheFreezer()
 	{
-		Scene.Tap(sdr.door);
-		Scene.Tap(sdr.camTarget);
-		Scene.Tap(sdr.recipeBox);
+		Scene.Tap(stoveDoorRight.door);
+		Scene.Tap(stoveDoorRight.camTarget);
+		Scene.Tap(stoveDoorRight.recipeBox);
 		Scene.Tap(timer.camTarget);
 		Scene.Tap(timer.recipeBoxKey);
 		Has("recipebox", "recipeboxkey");
@@ -105,9 +105,9 @@ public class Room4Tests
 		Has("paperscrap");
 		Assert.True(box.paperScrapTaken && scrap.gameObject.activeSelf && !box.gameObject.activeSelf);
 		Scene.gm.CloseInspectObject();
-		Scene.Tap(fr.camTarget);
-		Scene.Drop("paperscrap", fr.paperTarget);
-		Assert.True(fr.freezerPaper.activeSelf);
+		Scene.Tap(freezer.camTarget);
+		Scene.Drop("paperscrap", freezer.paperTarget);
+		Assert.True(freezer.freezerPaper.activeSelf);
 		Has();
 	}
 
@@ -122,11 +122,11 @@ public class Room4Tests
 		Assert.False(dish.dogFoodPieces[4].activeSelf);
 		Scene.Tap(dish.key);
 		Has("cupboardkey");
-		Scene.Tap(sink.camTarget);
-		Scene.Drop("cupboardkey", sink.keyHitTarget);
-		Assert.True(sink.doorsUnlocked && sink.doorsOpen);
-		Scene.Tap(sink.turnstyle);
-		Scene.Tap(sink.spiceBottle);
+		Scene.Tap(aboveSink.camTarget);
+		Scene.Drop("cupboardkey", aboveSink.keyHitTarget);
+		Assert.True(aboveSink.doorsUnlocked && aboveSink.doorsOpen);
+		Scene.Tap(aboveSink.turnstyle);
+		Scene.Tap(aboveSink.spiceBottle);
 		Has("spicebottle");
 		Inspect(bottle);
 		Scene.Tap(bottle.cork);
@@ -165,12 +165,12 @@ public class Room4Tests
 	[Fact]
 	public void SoupCanIsOpenedAndPouredInThePan()
 	{
-		Scene.Tap(sdl.door);
-		Scene.Tap(sdl.camTarget);
-		Scene.Tap(sdl.soupcan);
-		Scene.Tap(below.leftDoor);
-		Scene.Tap(below.camTarget);
-		Scene.Tap(below.canOpener);
+		Scene.Tap(stoveDoorLeft.door);
+		Scene.Tap(stoveDoorLeft.camTarget);
+		Scene.Tap(stoveDoorLeft.soupcan);
+		Scene.Tap(belowSink.leftDoor);
+		Scene.Tap(belowSink.camTarget);
+		Scene.Tap(belowSink.canOpener);
 		Has("soupcan", "canopener");
 		Inspect(soup);
 		Scene.Drop("canopener", soup.lid);
@@ -186,9 +186,9 @@ public class Room4Tests
 	[Fact]
 	public void FrozenMeatIsCookedInTheMicrowaveAndGoesInThePan()
 	{
-		Scene.Tap(fr.openFreezerTarget);
-		Scene.Tap(fi.camTarget);
-		Scene.Tap(fi.meat);
+		Scene.Tap(freezer.openFreezerTarget);
+		Scene.Tap(freezerInterior.camTarget);
+		Scene.Tap(freezerInterior.meat);
 		Has("rawmeat");
 		Scene.Tap(mw.camTarget);
 		Scene.Tap(mw.dial);
@@ -310,14 +310,14 @@ public class Room4Tests
 	{
 		Application.platform = RuntimePlatform.Android;
 		table.poisonAdded = true;
-		Scene.Tap(fr.openFreezerTarget);
+		Scene.Tap(freezer.openFreezerTarget);
 		Scene.Tap(fridge.openFreezerTarget);
 		Scene.Tap(lift.camTarget);
 		Keys(lift.elevatorButtonList, "631");
 		Engine.Run(1f);
 		Assert.True(lift.doorOpened && ui.levelEndingShown);
 		Assert.Same(ending, Scene.gm.camManagersList[Scene.gm.camManagersList.Count - 1]);
-		Assert.False(fr.doorOpen || fridge.doorOpen || lift.fridgeDoor.activeSelf || lift.freezerDoor.activeSelf);
+		Assert.False(freezer.doorOpen || fridge.doorOpen || lift.fridgeDoor.activeSelf || lift.freezerDoor.activeSelf);
 		Assert.Equal(2, ui.progress[1]);
 		Assert.Equal(1, ui.progress[2]);
 		Assert.Equal(2, PlayerPrefs.GetInt("level1"));
@@ -335,22 +335,22 @@ public class Room4Tests
 	public void HintFollowsTheChain()
 	{
 		Hint("I should search the cabinets.");
-		sdr.recipeBoxTaken = true; Hint("I think there's a key near the stove-top.");
+		stoveDoorRight.recipeBoxTaken = true; Hint("I think there's a key near the stove-top.");
 		timer.keyTaken = true; Hint("I have a key!");
 		box.boxUnlocked = true; Hint("The recipe box contains a recipe.");
 		box.paperScrapTaken = true; Hint("What's in the freezer?");
-		fi.rawMeatTaken = true; Hint("The meat is too icy.");
+		freezerInterior.rawMeatTaken = true; Hint("The meat is too icy.");
 		mw.meatTaken = true; Hint("I have ingredients ready to add.");
 		top.addedMeat = true; Hint("What's yellow, round, and ready to be sliced?");
 		towels.lemonTaken = true; Hint("I have ingredients ready to add.");
 		top.addedLemon = true; Hint("Grandma hides her keys in Henrietta's bowl!");
 		dish.keyTaken = true; Hint("I have a key!");
-		sink.doorsUnlocked = true; Hint("There must be something in the unlocked cabinet.");
-		sink.spiceBottleTaken = true; Hint("The kudzu leaf is still in the bottle.");
+		aboveSink.doorsUnlocked = true; Hint("There must be something in the unlocked cabinet.");
+		aboveSink.spiceBottleTaken = true; Hint("The kudzu leaf is still in the bottle.");
 		bottle.sprigTaken = true; Hint("I have ingredients ready to add.");
 		top.addedKudzu = true; Hint("I should search the cabinets.");
-		sdl.canTaken = true; Hint("Grandmother kept her can opener beneath the sink.");
-		below.canOpenerTaken = true; Hint("Canned food is best served outside of the can!");
+		stoveDoorLeft.canTaken = true; Hint("Grandmother kept her can opener beneath the sink.");
+		belowSink.canOpenerTaken = true; Hint("Canned food is best served outside of the can!");
 		soup.lidOpened = true; Hint("I have ingredients ready to add.");
 		top.addedCan = true; Hint("Where could I possibly find a vegetable?");
 		fridge.sproutTaken = true; Hint("I have ingredients ready to add.");
