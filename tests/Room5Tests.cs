@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Room 5, the office ("Hellevator 5"): the jobs of rooms/Room5.md §2, played by taps, drops and clip events.
+// Room 5, the office ("Hellevator 5"): the puzzle chain, played by taps, drops and clip events.
 public class Room5Tests
 {
 	Room5DeskCenterDrawer dcd; Room5DeskRight dr; Room5InspectComputerMouse mouse; Room5Floorboard fb; Room5Balance bal;
@@ -80,11 +80,11 @@ public class Room5Tests
 	static void Segments(List<GameObject> digit, params int[] off) { foreach (int i in off) Scene.Tap(digit[i], 0.1f); }
 	void Dial(params int[] keys) { foreach (int k in keys) Scene.Tap(kp.phoneButtonList[(k + 9) % 10], 0.3f); }
 	void Turn(params int[] clicks) { for (int d = 0; d < 3; d++) for (int i = 0; i < clicks[d]; i++) Scene.Tap(bc.cylinderList[d], 0.3f); }
-	// Jobs 4, 6 and 9 done: the fax is reachable, with toner and paper in.
+	// The bookcase open, the toner and the paper in: the fax is reachable and loaded.
 	void FaxReady() { fax.camTarget.SetActive(true); fax.tonerCartAdded = fax.paperAdded = true; }
 
 	[Fact]
-	public void Job01_LetterOpenerFromTheCenterDrawer()
+	public void LetterOpenerFromTheCenterDrawer()
 	{
 		Enter(dcd);
 		Scene.Tap(dcd.drawer);
@@ -94,13 +94,13 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job02_MouseFromTheDeskGivesItsBall()
+	public void MouseFromTheDeskGivesItsBall()
 	{
 		Enter(dr);
 		Scene.Tap(dr.flipMouse);
 		Assert.Equal(new[] { "computermouse" }, inv);
 		Assert.True(dr.mouseTaken && !dr.flipMouse.activeSelf);
-		ui.GetItem("letteropener");                          // job 1
+		ui.GetItem("letteropener");                          // from the center drawer
 		Scene.gm.InspectObject(mouse.itemIndex);             // the HUD: the mouse tapped in the inventory
 		Scene.Tap(mouse.mouseCover);
 		Scene.ClipEvent(mouse.mouseCover, "AnimationComplete");
@@ -127,9 +127,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job03_FloorboardHidesTheBrassBall()
+	public void FloorboardHidesTheBrassBall()
 	{
-		ui.GetItem("letteropener"); mouse.mouseCoverRemoved = true;   // jobs 1, 2: the opener is used up here
+		ui.GetItem("letteropener"); mouse.mouseCoverRemoved = true;   // the mouse cover already off: the opener is used up here
 		Enter(fb);
 		Scene.Tap(fb.boxLidTarget);
 		Scene.ClipEvent(fb.boxLidTarget, "AnimationComplete");
@@ -144,9 +144,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job04_BothBallsOnTheScalesOpenTheBookcase()
+	public void BothBallsOnTheScalesOpenTheBookcase()
 	{
-		ui.GetItem("mouseball"); ui.GetItem("metalball");    // jobs 2, 3
+		ui.GetItem("mouseball"); ui.GetItem("metalball");    // from the mouse and the floorboard
 		Enter(bal);
 		Scene.Tap(bal.booksHitTarget);
 		Assert.Equal("There's something curious about the center books.", ui.callout);
@@ -162,7 +162,7 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job05_WaterCoolerComboOpensTheDeskDrawer()
+	public void WaterCoolerComboOpensTheDeskDrawer()
 	{
 		Enter(dd);
 		Scene.Tap(dd.bottomDrawer);
@@ -176,9 +176,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job06_TonerGoesIntoTheFax()
+	public void TonerGoesIntoTheFax()
 	{
-		dd.drawerOpen = true; fax.camTarget.SetActive(true);   // jobs 5, 4
+		dd.drawerOpen = true; fax.camTarget.SetActive(true);   // the cooler solved, the bookcase open
 		Enter(dd);
 		Scene.Tap(dd.tonerCart);
 		Assert.Equal(new[] { "tonercart" }, inv);
@@ -191,7 +191,7 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job07_PencilsAndThePenPuzzleGiveThePaperClip()
+	public void PencilsAndThePenPuzzleGiveThePaperClip()
 	{
 		Enter(tb);
 		Scene.Tap(tb.boxTop);
@@ -212,9 +212,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job08_PickedFilingCabinetGivesThePaper()
+	public void PickedFilingCabinetGivesThePaper()
 	{
-		ui.GetItem("lockpick");                              // job 7
+		ui.GetItem("lockpick");                              // the paper clip from the pencil holder
 		Enter(fc);
 		Scene.Tap(fc.drawerHitTarget);
 		Scene.ClipEvent(fc.drawer, "AnimationComplete");
@@ -237,9 +237,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job09_PaperGoesIntoTheFax()
+	public void PaperGoesIntoTheFax()
 	{
-		ui.GetItem("officepaper"); fax.camTarget.SetActive(true); fax.tonerCartAdded = true;   // jobs 8, 4, 6
+		ui.GetItem("officepaper"); fax.camTarget.SetActive(true); fax.tonerCartAdded = true;   // the paper from the cabinet, the bookcase open, the toner in
 		Enter(fax);
 		Scene.Tap(fax.faxScreen);
 		Assert.Equal("The machine is not working.", ui.callout);
@@ -250,9 +250,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job10_PaperClipFreesTheJammedDisk()
+	public void PaperClipFreesTheJammedDisk()
 	{
-		ui.GetItem("lockpick"); kh.drawerUnlocked = true;   // jobs 7, 8: the clip is used up here
+		ui.GetItem("lockpick"); kh.drawerUnlocked = true;   // the cabinet already picked: the clip is used up here
 		Enter(dk);
 		Scene.Tap(dk.ejectButton);
 		Scene.Tap(dk.disk);
@@ -267,9 +267,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job11_DiskClueTurnsInTheInspector()
+	public void DiskClueTurnsInTheInspector()
 	{
-		ui.GetItem("computerdisk");                          // job 10
+		ui.GetItem("computerdisk");                          // from the computer
 		Scene.gm.InspectObject(idisk.itemIndex);             // the HUD: the disk tapped in the inventory
 		Quaternion start = idisk.centerDisk.transform.rotation;
 		Scene.Tap(idisk.diskDoor);
@@ -283,7 +283,7 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job12_CodeUnlocksTheComputer()
+	public void CodeUnlocksTheComputer()
 	{
 		ui.GetItem("computerdisk");
 		Enter(cs);
@@ -300,7 +300,7 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job13_DialledFaxIsSent()
+	public void DialledFaxIsSent()
 	{
 		FaxReady();
 		Enter(fax);
@@ -313,23 +313,23 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job14_EmbezzleWorksOnceTheFaxIsSent()
+	public void EmbezzleWorksOnceTheFaxIsSent()
 	{
-		cs.computerUnlocked = true; cs.internetIconTarget.SetActive(true);   // job 12
+		cs.computerUnlocked = true; cs.internetIconTarget.SetActive(true);   // the computer unlocked
 		Enter(cs);
 		Scene.Tap(cs.internetIconTarget);
 		Scene.Tap(cs.embezzleTarget);
 		Assert.Same(cs.faxPrompt, Tex(cs.desktopScreen));
 		Scene.Tap(cs.okayTarget);
 		Assert.True(cs.embezzleTarget.activeSelf && !cs.okayTarget.activeSelf);
-		fax.paperFaxed = true;                               // job 13
+		fax.paperFaxed = true;                               // the fax sent
 		Scene.Tap(cs.embezzleTarget);
 		Assert.Same(cs.faxComplete, Tex(cs.desktopScreen));
 		Assert.True(cs.embezzleComplete);
 	}
 
 	[Fact]
-	public void Job15_SafePuzzleOpensTheSafe()
+	public void SafePuzzleOpensTheSafe()
 	{
 		Enter(sl);
 		Scene.Tap(sl.safeHandle);
@@ -337,7 +337,7 @@ public class Room5Tests
 		Scene.Tap(sl.smallDoor);
 		Scene.Tap(sl.puzzleUnit, 4f);
 		Assert.False(sl.safeUnlocked || sl.safeOpened);
-		cs.embezzleComplete = true;                          // job 14
+		cs.embezzleComplete = true;                          // the embezzlement done
 		Scene.Tap(sl.puzzleUnit, 5f);
 		Assert.True(sl.safeUnlocked && sl.safeOpened && si.camTarget.activeSelf);
 		Assert.Empty(Scene.gm.camManagersList);
@@ -350,7 +350,7 @@ public class Room5Tests
 	[Fact]
 	public void SafeOpensWhenLeftBeforeItSendsTheCameraBack()
 	{
-		cs.embezzleComplete = true;                          // job 14
+		cs.embezzleComplete = true;                          // the embezzlement done
 		Enter(sl);
 		Scene.Tap(sl.smallDoor);
 		Scene.Tap(sl.puzzleUnit, 0.1f);
@@ -360,9 +360,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job16_GoldBarFromTheSafe()
+	public void GoldBarFromTheSafe()
 	{
-		si.camTarget.SetActive(true);                        // job 15
+		si.camTarget.SetActive(true);                        // the safe open
 		Enter(si);
 		Scene.Tap(si.goldBar);
 		Assert.Equal(new[] { "goldbar" }, inv);
@@ -370,9 +370,9 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job17_BriefcaseTakesTheGoldAndGivesTheKeycard()
+	public void BriefcaseTakesTheGoldAndGivesTheKeycard()
 	{
-		ui.GetItem("goldbar"); si.goldBarTaken = true;      // job 16
+		ui.GetItem("goldbar"); si.goldBarTaken = true;      // the gold bar from the safe
 		Enter(bc);
 		Turn(6, 8, 4);
 		Assert.True(bc.briefcaseOpened);
@@ -383,10 +383,10 @@ public class Room5Tests
 	}
 
 	[Fact]
-	public void Job18_KeycardAndButtonEndTheLevel()
+	public void KeycardAndButtonEndTheLevel()
 	{
 		Application.platform = RuntimePlatform.Android;
-		ui.GetItem("keycard");                               // job 17
+		ui.GetItem("keycard");                               // from the briefcase
 		Enter(ec);
 		Scene.Tap(ec.button);                                // no card swiped yet: nothing happens
 		Assert.False(ui.levelEndingShown || Scene.gm.camLock);
