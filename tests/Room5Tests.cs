@@ -16,7 +16,7 @@ public class Room5Tests
 	static FlashUI ui { get { return Scene.ui; } }
 	static List<string> inv { get { return Scene.ui.inventory; } }
 
-	T V<T>() where T : Component { T c = Scene.Add<T>(); all.Add(c); return c; }
+	T Add<T>() where T : Component { T c = Scene.Add<T>(); all.Add(c); return c; }
 	T On<T>(GameObject g) where T : Component { T c = g.AddComponent<T>(); all.Add(c); return c; }
 	static List<GameObject> Objs(string name, int n) { return Enumerable.Range(0, n).Select(i => Scene.Make(name + i)).ToList(); }
 
@@ -24,16 +24,16 @@ public class Room5Tests
 	public Room5Tests()
 	{
 		Scene.New(5);
-		dcd = V<Room5DeskCenterDrawer>(); dr = V<Room5DeskRight>(); fb = V<Room5Floorboard>(); bal = V<Room5Balance>();
-		wc = V<Room5WaterCooler>(); dd = V<Room5DeskDrawers>(); fax = V<Room5FaxMachine>(); kp = V<Room5FaxKeypad>();
-		tb = V<Room5TopBox>(); fct = V<Room5FileCabinetTop>(); ph = V<Room5PencilHolder>(); fc = V<Room5FileCabinet>();
-		kh = V<Room5FileCabinetKeyhole>(); dk = V<Room5Disk>(); cs = V<Room5ComputerScreen>(); sl = V<Room5SafeLock>();
-		si = V<Room5SafeInterior>(); bc = V<Room5Briefcase>(); ec = V<Room5ElevatorControls>(); end = V<Room5Ending>();
-		Room5HiddenRoom hidden = V<Room5HiddenRoom>();
-		V<Room5HintManager>();
-		mouse = V<Room5InspectComputerMouse>(); mouse.itemIndex = 71;
-		V<Room5InspectMouseBall>().itemIndex = 70;
-		idisk = V<Room5InspectComputerDisk>(); idisk.itemIndex = 72;
+		dcd = Add<Room5DeskCenterDrawer>(); dr = Add<Room5DeskRight>(); fb = Add<Room5Floorboard>(); bal = Add<Room5Balance>();
+		wc = Add<Room5WaterCooler>(); dd = Add<Room5DeskDrawers>(); fax = Add<Room5FaxMachine>(); kp = Add<Room5FaxKeypad>();
+		tb = Add<Room5TopBox>(); fct = Add<Room5FileCabinetTop>(); ph = Add<Room5PencilHolder>(); fc = Add<Room5FileCabinet>();
+		kh = Add<Room5FileCabinetKeyhole>(); dk = Add<Room5Disk>(); cs = Add<Room5ComputerScreen>(); sl = Add<Room5SafeLock>();
+		si = Add<Room5SafeInterior>(); bc = Add<Room5Briefcase>(); ec = Add<Room5ElevatorControls>(); end = Add<Room5Ending>();
+		Room5HiddenRoom hidden = Add<Room5HiddenRoom>();
+		Add<Room5HintManager>();
+		mouse = Add<Room5InspectComputerMouse>(); mouse.itemIndex = 71;
+		Add<Room5InspectMouseBall>().itemIndex = 70;
+		idisk = Add<Room5InspectComputerDisk>(); idisk.itemIndex = 72;
 		// The desk view's leftover pen list is the same pens as the holder's.
 		dr.penList = ph.penList = Objs("Pen", 4);
 		cs.digit1List = Objs("DigitA", 7); cs.digit2List = Objs("DigitB", 7); cs.digit3List = Objs("DigitC", 7);
