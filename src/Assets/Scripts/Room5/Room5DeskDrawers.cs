@@ -34,14 +34,14 @@ public class Room5DeskDrawers : CamManager {
 	
 	public void PickUpTonerCart(){
 		
-		MyCamera tempC = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!tempC.flashUI.VerifyInventoryRoom()){
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
 		
 		tonerCart.SetActive(false);
 		AudioController.Play("PickUpToner");
-		tempC.flashUI.GetItem("tonercart");
+		cam.flashUI.GetItem("tonercart");
 		
 		tonerCartRemoved=true;
 		

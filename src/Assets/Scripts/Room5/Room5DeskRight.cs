@@ -56,14 +56,14 @@ public class Room5DeskRight : CamManager {
 
 	public void PickUpMouse(){
 		
-		MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!temp.flashUI.VerifyInventoryRoom()){
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
 		
 		AudioController.Play("PickUpMouse");
 		
-		temp.flashUI.GetItem("computermouse");
+		cam.flashUI.GetItem("computermouse");
 		flipMouse.SetActive(false);
 		
 		mouseTaken=true;
@@ -83,11 +83,11 @@ public class Room5DeskRight : CamManager {
 		iTween.RotateBy(mouseCover, iTween.Hash("y", 0.5f, "time", 0.5f, "easetype", "linear", "oncomplete", "RemoveMouseCoverComplete", "oncompletetarget", gameObject)); 
 		mouseCoverRemoved=true;
 		
-		MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(room5Floorboard.floorboardRemoved){
-			temp.flashUI.RemoveItem("letteropener");
+			cam.flashUI.RemoveItem("letteropener");
 		}else{
-			temp.flashUI.ReturnInventoryItem();
+			cam.flashUI.ReturnInventoryItem();
 		}
 		
 	}
@@ -99,14 +99,14 @@ public class Room5DeskRight : CamManager {
 
 	public void TakeMouseBall(){
 		
-		MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!temp.flashUI.VerifyInventoryRoom()){
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
 		
 		mouseBall.SetActive(false);
 		
-		temp.flashUI.GetItem("mouseball");
+		cam.flashUI.GetItem("mouseball");
 		
 	} 
 

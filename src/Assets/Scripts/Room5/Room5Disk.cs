@@ -74,13 +74,13 @@ public class Room5Disk : CamManager {
 			diskMoving=true;
 		}else{
 			
-			MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-			if(!temp.flashUI.VerifyInventoryRoom()){
+			MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+			if(!cam.flashUI.VerifyInventoryRoom()){
 				return;
 			}
 			
 			AudioController.Play("TakeDisk");
-			temp.flashUI.GetItem("computerdisk");
+			cam.flashUI.GetItem("computerdisk");
 			disk.SetActive(false);
 			diskTaken=true;
 		}
@@ -91,8 +91,8 @@ public class Room5Disk : CamManager {
 	
 	public void InsertPaperClip(){
 		AudioController.Play("EjectDisk");
-		MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		temp.flashUI.RemoveItem("lockpick");
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		cam.flashUI.RemoveItem("lockpick");
 		
 		paperClip.SetActive(true);
 		Invoke("MovePaperClip",0.3f);
@@ -116,8 +116,8 @@ public class Room5Disk : CamManager {
 	public void RemovePaperClip(){
 		
 		if(!room5FileCabinetKeyhole.drawerUnlocked){
-			MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-			temp.flashUI.GetItem("lockpick");
+			MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+			cam.flashUI.GetItem("lockpick");
 		}
 		
 		paperClip.SetActive(false);

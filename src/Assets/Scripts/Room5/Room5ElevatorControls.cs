@@ -83,8 +83,8 @@ public class Room5ElevatorControls : CamManager {
 	}
 	
 	public void ShowEnding(){
-		MyCamera tempCam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		tempCam.flashUI.DisplayLevelEnding();
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		cam.flashUI.DisplayLevelEnding();
 		AudioController.StopAll(1f);
 		AudioController.PlayMusic("LevelEndLoop");
 		GameManager.instance.gameState="menu";
