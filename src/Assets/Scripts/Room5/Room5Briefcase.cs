@@ -28,18 +28,18 @@ public class Room5Briefcase : CamManager {
 		
 		int numCorrect=0;
 		
-		ClickBriefcaseDial tempD = cylinderList[0].GetComponent<ClickBriefcaseDial>();
-		if(tempD.faceNum == 6){
+		ClickBriefcaseDial dial = cylinderList[0].GetComponent<ClickBriefcaseDial>();
+		if(dial.faceNum == 6){
 			numCorrect++;
 		}
 		
-		tempD = cylinderList[1].GetComponent<ClickBriefcaseDial>();
-		if(tempD.faceNum == 8){
+		dial = cylinderList[1].GetComponent<ClickBriefcaseDial>();
+		if(dial.faceNum == 8){
 			numCorrect++;
 		}
 		
-		tempD = cylinderList[2].GetComponent<ClickBriefcaseDial>();
-		if(tempD.faceNum == 4){
+		dial = cylinderList[2].GetComponent<ClickBriefcaseDial>();
+		if(dial.faceNum == 4){
 			numCorrect++;
 		}
 

@@ -61,8 +61,8 @@ public class Room5ComputerScreen : CamManager {
 		//TEST 1
 		bool[] compare1 = {true,true,true,true,true,true,false};
 		for(int i=0;i<digit1List.Count;i++){
-			ClickComputerDigit tempC = digit1List[i].GetComponent<ClickComputerDigit>();
-			if(tempC.digitLit == compare1[i]){
+			ClickComputerDigit digit = digit1List[i].GetComponent<ClickComputerDigit>();
+			if(digit.digitLit == compare1[i]){
 				numDigit1Correct++;
 			}
 		}
@@ -71,8 +71,8 @@ public class Room5ComputerScreen : CamManager {
 		//TEST 2
 		bool[] compare2 = {false,true,true,true,false,true,false};
 		for(int i=0;i<digit2List.Count;i++){
-			ClickComputerDigit tempC = digit2List[i].GetComponent<ClickComputerDigit>();
-			if(tempC.digitLit == compare2[i]){
+			ClickComputerDigit digit = digit2List[i].GetComponent<ClickComputerDigit>();
+			if(digit.digitLit == compare2[i]){
 				numDigit2Correct++;
 			}
 		}
@@ -80,8 +80,8 @@ public class Room5ComputerScreen : CamManager {
 		//TEST 3
 		bool[] compare3 = {false,true,false,true,true,true,false};
 		for(int i=0;i<digit3List.Count;i++){
-			ClickComputerDigit tempC = digit3List[i].GetComponent<ClickComputerDigit>();
-			if(tempC.digitLit == compare3[i]){
+			ClickComputerDigit digit = digit3List[i].GetComponent<ClickComputerDigit>();
+			if(digit.digitLit == compare3[i]){
 				numDigit3Correct++;
 			}
 		}

@@ -125,14 +125,14 @@ public class Room5DeskRight : CamManager {
 
 	public void ClickPen(int penNum, GameObject penObj){
 		
-		PenPuzzleClickPen tempD = penObj.GetComponent<PenPuzzleClickPen>();
-		if(tempD.penMoving){
+		PenPuzzleClickPen pen = penObj.GetComponent<PenPuzzleClickPen>();
+		if(pen.penMoving){
 			return;
 		}
 		
 		iTween.MoveBy(penObj, iTween.Hash("y", 1f, "time", 1f, "easetype", "linear", "oncomplete", "PenDown", "oncompletetarget", gameObject)); 
 		
-		tempD.penMoving=true;
+		pen.penMoving=true;
 		
 	}
 	
@@ -141,8 +141,8 @@ public class Room5DeskRight : CamManager {
 	public void TestAllPensDown(){
 		int numPensDown=0;
 		for(int i=0;i<penList.Count;i++){
-			PenPuzzleClickPen tempD = penList[i].GetComponent<PenPuzzleClickPen>();
-			if(tempD.penDown){
+			PenPuzzleClickPen pen = penList[i].GetComponent<PenPuzzleClickPen>();
+			if(pen.penDown){
 				numPensDown++;
 			}
 		}
@@ -152,8 +152,8 @@ public class Room5DeskRight : CamManager {
 			AudioController.Play("PenPuzzleComplete");
 			
 			for(int i=0;i<penList.Count;i++){
-			PenPuzzleClickPen tempD = penList[i].GetComponent<PenPuzzleClickPen>();
-				tempD.LockPenDown();
+			PenPuzzleClickPen pen = penList[i].GetComponent<PenPuzzleClickPen>();
+				pen.LockPenDown();
 			}
 			
 		}

@@ -52,14 +52,14 @@ public class Room5ElevatorControls : CamManager {
 	
 	
 	
-	public void PressButton(int vNum,GameObject gm){
+	public void PressButton(int buttonNum,GameObject clickedButton){
 	
 		if(buttonMoving){
 			return;
 		}
 		
 		GameManager.instance.camLock=true;
-		buttonPressed=gm;
+		buttonPressed=clickedButton;
 		AudioController.Play("ElevatorButton");	
 		iTween.MoveBy(button, iTween.Hash("y", -0.15f, "time", 0.1f, "easetype", "Linear", "oncomplete", "ElevatorButtonRelease", "oncompletetarget", gameObject)); 
 		

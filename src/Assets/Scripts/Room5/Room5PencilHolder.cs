@@ -86,13 +86,13 @@ public class Room5PencilHolder : CamManager
 
 			public void ClickPen (int penNum, GameObject penObj) {
 						print ("click pen");	
-						PenPuzzleClickPen ppcp = penObj.GetComponent<PenPuzzleClickPen>();
+						PenPuzzleClickPen pen = penObj.GetComponent<PenPuzzleClickPen>();
 
-						if (ppcp.penMoving == true) {
+						if (pen.penMoving == true) {
 								return;
 						}
 						iTween.MoveBy (penObj, iTween.Hash ("y", 1f, "time", 1f, "easetype", "linear", "oncomplete", "PenDown", "oncompletetarget", gameObject));
-						ppcp.penMoving = true;
+						pen.penMoving = true;
 			}
 			
 			public void TestAllPensDown () {
@@ -100,8 +100,8 @@ public class Room5PencilHolder : CamManager
 					int downCount = 0;
 					
 					for (int i=0; i<penList.Count; i++) {
-							PenPuzzleClickPen ppcp = penList[i].GetComponent<PenPuzzleClickPen>();
-							if (ppcp.penDown == true) {
+							PenPuzzleClickPen pen = penList[i].GetComponent<PenPuzzleClickPen>();
+							if (pen.penDown == true) {
 									downCount ++;
 							}
 					}
@@ -111,8 +111,8 @@ public class Room5PencilHolder : CamManager
 							AudioController.Play ("PenPuzzleComplete");
 							
 							for (int i=0; i<penList.Count; i++) {
-									PenPuzzleClickPen ppcp = penList[i].GetComponent<PenPuzzleClickPen>();
-									ppcp.LockPenDown ();
+									PenPuzzleClickPen pen = penList[i].GetComponent<PenPuzzleClickPen>();
+									pen.LockPenDown ();
 					}
 					
 							OpenDrawer ();

@@ -39,13 +39,13 @@ public class Room5WaterCooler : CamManager
 						
 						AudioController.Play ("CoolerFlip");
 						
-						string tstr = string.Empty;
+						string lastFlips = string.Empty;
 						
 						
 						if (comboString.Length >= 7) {
-								tstr = comboString.Substring(comboString.Length - 7, 7);
+								lastFlips = comboString.Substring(comboString.Length - 7, 7);
 						}
-						if (tstr == targetCombo && puzzleComplete == false) {
+						if (lastFlips == targetCombo && puzzleComplete == false) {
 								
 								room5DeskDrawers.OpenCenterDrawer ();
 								
