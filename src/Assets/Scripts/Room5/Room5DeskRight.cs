@@ -152,8 +152,7 @@ public class Room5DeskRight : CamManager {
 			AudioController.Play("PenPuzzleComplete");
 			
 			for(int i=0;i<penList.Count;i++){
-			PenPuzzleClickPen pen = penList[i].GetComponent<PenPuzzleClickPen>();
-				pen.LockPenDown();
+			penList[i].GetComponent<PenPuzzleClickPen>().LockPenDown();
 			}
 			
 		}

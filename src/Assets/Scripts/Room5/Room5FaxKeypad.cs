@@ -31,8 +31,7 @@ public class Room5FaxKeypad : CamManager
 		
 		// push button down
 		GameObject currentButton;
-		int targetIndex = buttonNum - 1;
-		if (targetIndex < 0) {
+		if (buttonNum - 1 < 0) {
 			currentButton = phoneButtonList[9];
 			currentButtonIndex = 10;
 		}
@@ -57,8 +56,7 @@ public class Room5FaxKeypad : CamManager
 	// release current button
 	public void PhoneButtonRelease() 
 	{
-		GameObject currentButton = phoneButtonList[currentButtonIndex - 1];
-		iTween.MoveBy (currentButton, iTween.Hash ("y", 0.03f, "time", 0.1f, "easetype", "Linear", "oncomplete", "PhoneButtonComplete", "oncompletetarget", this.gameObject));
+		iTween.MoveBy (phoneButtonList[currentButtonIndex - 1], iTween.Hash ("y", 0.03f, "time", 0.1f, "easetype", "Linear", "oncomplete", "PhoneButtonComplete", "oncompletetarget", this.gameObject));
 	}
 	
 	// check to see if phone number is correct

@@ -85,8 +85,7 @@ public class Room5FaxMachine : CamManager
 			faxScreen.renderer.material.SetTexture ("_MainTex", displayTextureArray[3]);
 			
 			// check to make sure we are current on min cam
-			int camListIndex = GameManager.instance.camManagersList.Count;
-			if (GameManager.instance.camManagersList[camListIndex - 1] != this) {
+			if (GameManager.instance.camManagersList[GameManager.instance.camManagersList.Count - 1] != this) {
 				GameManager.instance.RewindCam();
 			}
 		}

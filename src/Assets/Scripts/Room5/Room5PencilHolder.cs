@@ -111,8 +111,7 @@ public class Room5PencilHolder : CamManager
 							AudioController.Play ("PenPuzzleComplete");
 							
 							for (int i=0; i<penList.Count; i++) {
-									PenPuzzleClickPen pen = penList[i].GetComponent<PenPuzzleClickPen>();
-									pen.LockPenDown ();
+									penList[i].GetComponent<PenPuzzleClickPen>().LockPenDown ();
 					}
 					
 							OpenDrawer ();

@@ -52,8 +52,7 @@ public class Room5WaterCooler : CamManager
 								puzzleComplete = true;
 								AudioController.Play ("DrawerUnlocked");
 								
-								int managerListCount = GameManager.instance.camManagersList.Count;
-								if (GameManager.instance.camManagersList[managerListCount-1] == this) {
+								if (GameManager.instance.camManagersList[GameManager.instance.camManagersList.Count-1] == this) {
 										GameManager.instance.SwitchCam (room5DeskDrawers);
 								}
 								
