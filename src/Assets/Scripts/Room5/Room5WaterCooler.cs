@@ -39,21 +39,20 @@ public class Room5WaterCooler : CamManager
 						
 						AudioController.Play ("CoolerFlip");
 						
-						string tstr = string.Empty;
+						string lastFlips = string.Empty;
 						
 						
 						if (comboString.Length >= 7) {
-								tstr = comboString.Substring(comboString.Length - 7, 7);
+								lastFlips = comboString.Substring(comboString.Length - 7, 7);
 						}
-						if (tstr == targetCombo && puzzleComplete == false) {
+						if (lastFlips == targetCombo && puzzleComplete == false) {
 								
 								room5DeskDrawers.OpenCenterDrawer ();
 								
 								puzzleComplete = true;
 								AudioController.Play ("DrawerUnlocked");
 								
-								int managerListCount = GameManager.instance.camManagersList.Count;
-								if (GameManager.instance.camManagersList[managerListCount-1] == this) {
+								if (GameManager.instance.camManagersList[GameManager.instance.camManagersList.Count-1] == this) {
 										GameManager.instance.SwitchCam (room5DeskDrawers);
 								}
 								

@@ -52,14 +52,14 @@ public class Room5ElevatorControls : CamManager {
 	
 	
 	
-	public void PressButton(int vNum,GameObject gm){
+	public void PressButton(int buttonNum,GameObject clickedButton){
 	
 		if(buttonMoving){
 			return;
 		}
 		
 		GameManager.instance.camLock=true;
-		buttonPressed=gm;
+		buttonPressed=clickedButton;
 		AudioController.Play("ElevatorButton");	
 		iTween.MoveBy(button, iTween.Hash("y", -0.15f, "time", 0.1f, "easetype", "Linear", "oncomplete", "ElevatorButtonRelease", "oncompletetarget", gameObject)); 
 		
@@ -83,8 +83,8 @@ public class Room5ElevatorControls : CamManager {
 	}
 	
 	public void ShowEnding(){
-		MyCamera tempCam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		tempCam.flashUI.DisplayLevelEnding();
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		cam.flashUI.DisplayLevelEnding();
 		AudioController.StopAll(1f);
 		AudioController.PlayMusic("LevelEndLoop");
 		GameManager.instance.gameState="menu";

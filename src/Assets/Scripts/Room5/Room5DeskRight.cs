@@ -56,14 +56,14 @@ public class Room5DeskRight : CamManager {
 
 	public void PickUpMouse(){
 		
-		MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!temp.flashUI.VerifyInventoryRoom()){
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
 		
 		AudioController.Play("PickUpMouse");
 		
-		temp.flashUI.GetItem("computermouse");
+		cam.flashUI.GetItem("computermouse");
 		flipMouse.SetActive(false);
 		
 		mouseTaken=true;
@@ -83,11 +83,11 @@ public class Room5DeskRight : CamManager {
 		iTween.RotateBy(mouseCover, iTween.Hash("y", 0.5f, "time", 0.5f, "easetype", "linear", "oncomplete", "RemoveMouseCoverComplete", "oncompletetarget", gameObject)); 
 		mouseCoverRemoved=true;
 		
-		MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
 		if(room5Floorboard.floorboardRemoved){
-			temp.flashUI.RemoveItem("letteropener");
+			cam.flashUI.RemoveItem("letteropener");
 		}else{
-			temp.flashUI.ReturnInventoryItem();
+			cam.flashUI.ReturnInventoryItem();
 		}
 		
 	}
@@ -99,14 +99,14 @@ public class Room5DeskRight : CamManager {
 
 	public void TakeMouseBall(){
 		
-		MyCamera temp = FindObjectOfType(typeof(MyCamera)) as MyCamera;
-		if(!temp.flashUI.VerifyInventoryRoom()){
+		MyCamera cam = FindObjectOfType(typeof(MyCamera)) as MyCamera;
+		if(!cam.flashUI.VerifyInventoryRoom()){
 			return;
 		}
 		
 		mouseBall.SetActive(false);
 		
-		temp.flashUI.GetItem("mouseball");
+		cam.flashUI.GetItem("mouseball");
 		
 	} 
 
@@ -125,14 +125,14 @@ public class Room5DeskRight : CamManager {
 
 	public void ClickPen(int penNum, GameObject penObj){
 		
-		PenPuzzleClickPen tempD = penObj.GetComponent<PenPuzzleClickPen>();
-		if(tempD.penMoving){
+		PenPuzzleClickPen pen = penObj.GetComponent<PenPuzzleClickPen>();
+		if(pen.penMoving){
 			return;
 		}
 		
 		iTween.MoveBy(penObj, iTween.Hash("y", 1f, "time", 1f, "easetype", "linear", "oncomplete", "PenDown", "oncompletetarget", gameObject)); 
 		
-		tempD.penMoving=true;
+		pen.penMoving=true;
 		
 	}
 	
@@ -141,8 +141,8 @@ public class Room5DeskRight : CamManager {
 	public void TestAllPensDown(){
 		int numPensDown=0;
 		for(int i=0;i<penList.Count;i++){
-			PenPuzzleClickPen tempD = penList[i].GetComponent<PenPuzzleClickPen>();
-			if(tempD.penDown){
+			PenPuzzleClickPen pen = penList[i].GetComponent<PenPuzzleClickPen>();
+			if(pen.penDown){
 				numPensDown++;
 			}
 		}
@@ -152,8 +152,7 @@ public class Room5DeskRight : CamManager {
 			AudioController.Play("PenPuzzleComplete");
 			
 			for(int i=0;i<penList.Count;i++){
-			PenPuzzleClickPen tempD = penList[i].GetComponent<PenPuzzleClickPen>();
-				tempD.LockPenDown();
+			penList[i].GetComponent<PenPuzzleClickPen>().LockPenDown();
 			}
 			
 		}
