@@ -82,7 +82,7 @@ public class Room2Tests
 		clock.clockDisk = Click<TakeClockDisk>();
 		dvd = Part<Room2DVD>();
 		dvd.dvdTray = At(Tagged("tray", "DVDTray"), 0f, 3f);
-		dvd.clockDisk = Click<TakeClockDiskFroMDVD>();
+		dvd.clockDisk = Click<TakeClockDiskFromDVD>();
 		dvd.digitTextureList = Tex(10);
 		dvd.powerButtonList = Tex(2);
 		dvd.digitPlaneList = N(4, i => Scene.Make("digit"));

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class TakeClockDiskFroMDVD : MonoBehaviour {
+public class TakeClockDiskFromDVD : MonoBehaviour {
 	public Room2DVD room2DVD;
 
 	void Start () {
