@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Room 2, the apartment (scene "Hellevator 2"): its puzzle chain J1-J20 (rooms/Room2.md §2), its hints and its rules.
+// Room 2, the apartment (scene "Hellevator 2"): its puzzle chain from the thermostat to the elevator, its hints and its rules.
 public class Room2Tests
 {
 	static List<Component> parts;
