@@ -13,8 +13,7 @@ public class RoachManager : MonoBehaviour {
 		roachTimer -= Time.deltaTime;
 		if (roachTimer <= 0) {
 			print ("play roach animation");
-			int _whichAnim = Random.Range(0,animationList.Count);
-			animation.Play(animationList[_whichAnim]);
+			animation.Play(animationList[Random.Range(0,animationList.Count)]);
 			roachTimer = Random.Range(4f,5f);
 		}
 	}

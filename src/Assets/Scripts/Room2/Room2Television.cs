@@ -50,8 +50,7 @@ public class Room2Television : CamManager
     {
         for (int i = 1; i < spinnerList.Count + 1; i++)
         {
-            GameObject thisSpinner = spinnerList[i - 1];
-            thisSpinner.transform.Rotate(0f, spinnerVelocityList[i - 1], 0f);
+            spinnerList[i - 1].transform.Rotate(0f, spinnerVelocityList[i - 1], 0f);
             numObjectList[i - 1].renderer.material.color = new Color(0, 0, 0, spinnerVelocityList[i - 1] * 0.029f);
             
             if (spinnerVelocityList[i - 1] > 0)

@@ -153,15 +153,9 @@ public class Room2Thermostat : CamManager
             strTemp = strTemp.Insert(0, "0");
         }
 
-        string str1 = strTemp.Substring(0, 1);
-        int int1 = int.Parse(str1);
-        digit1.renderer.material.SetTexture("_MainTex", digitTextureList[int1]);
-        string str2 = strTemp.Substring(1, 1);
-        int int2 = int.Parse(str2);
-        digit2.renderer.material.SetTexture("_MainTex", digitTextureList[int2]);
-        string str3 = strTemp.Substring(2, 1);
-        int int3 = int.Parse(str3);
-        digit3.renderer.material.SetTexture("_MainTex", digitTextureList[int3]);
+        digit1.renderer.material.SetTexture("_MainTex", digitTextureList[int.Parse(strTemp.Substring(0, 1))]);
+        digit2.renderer.material.SetTexture("_MainTex", digitTextureList[int.Parse(strTemp.Substring(1, 1))]);
+        digit3.renderer.material.SetTexture("_MainTex", digitTextureList[int.Parse(strTemp.Substring(2, 1))]);
         if (strTemp == "666")
         {
             tempFlashing = true;
