@@ -100,9 +100,9 @@ public class Room2InspectRemote : InspectItemManager
     public override void EndInspect()
     {
         //verify channel
-        string com = comboString.Substring(comboString.Length - 2, 2);
-        int first = int.Parse(com.Substring(0, 1));
-        int second = int.Parse(com.Substring(1, 1));
+        string channel = comboString.Substring(comboString.Length - 2, 2);
+        int first = int.Parse(channel.Substring(0, 1));
+        int second = int.Parse(channel.Substring(1, 1));
         room2Television.SetChannel(first,second);
     }
 

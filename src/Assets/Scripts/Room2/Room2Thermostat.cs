@@ -95,9 +95,9 @@ public class Room2Thermostat : CamManager
         SetTempDigits();
     }
 
-    public void RadiatorSmoke(bool n)
+    public void RadiatorSmoke(bool steamOn)
     {
-        if (n)
+        if (steamOn)
         {
             ceilingSmoke1.Play();
             PushTemp(120);
@@ -106,7 +106,7 @@ public class Room2Thermostat : CamManager
         {
             ceilingSmoke1.Stop();
             PushTemp(-120);
-        } //n: 1 if steam on, 0 if off
+        }
     }
 
     public void ThermoSmoke()
