@@ -120,7 +120,7 @@ public class Room2Television : CamManager
     public void UpdateThermoTemp()
     {
         int correctTemp = weatherTempList[weatherDayNum - 1];
-        int temperatureChange = (0 - lastTempAdjustment) + correctTemp;
+        int temperatureChange = correctTemp - lastTempAdjustment;
         lastTempAdjustment = correctTemp;
         room2Thermostat.PushTemp(temperatureChange);
     }
