@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Room 2, the apartment (scene "Hellevator 2"): its puzzle chain J1-J20 (rooms/Room2.md §2), its hints and its rules.
+// Room 2, the apartment (scene "Hellevator 2"): its puzzle chain from the thermostat to the elevator, its hints and its rules.
 public class Room2Tests
 {
 	static List<Component> parts;
@@ -82,7 +82,7 @@ public class Room2Tests
 		clock.clockDisk = Click<TakeClockDisk>();
 		dvd = Part<Room2DVD>();
 		dvd.dvdTray = At(Tagged("tray", "DVDTray"), 0f, 3f);
-		dvd.clockDisk = Click<TakeClockDiskFroMDVD>();
+		dvd.clockDisk = Click<TakeClockDiskFromDVD>();
 		dvd.digitTextureList = Tex(10);
 		dvd.powerButtonList = Tex(2);
 		dvd.digitPlaneList = N(4, i => Scene.Make("digit"));
