@@ -40,8 +40,7 @@ public class CeilingFanManager : MonoBehaviour {
 				fanOn = true;
 			}
 			
-			Hashtable hash = iTween.Hash("from", fanSpeed, "to", target, "time", 2f, "onupdate", "UpdateSpeed");
-			iTween.ValueTo(gameObject, hash);
+			iTween.ValueTo(gameObject, iTween.Hash("from", fanSpeed, "to", target, "time", 2f, "onupdate", "UpdateSpeed"));
 			
 			fanChain.animation.Play();
 		

@@ -129,8 +129,7 @@ public class Room2Fireplace : CamManager
 	
 	public void FadeTo(float target)
 	{
-		Hashtable hash = iTween.Hash("from",exteriorSFX.volume,"to",target,"time",0.8f,"onupdate","UpdateFade");
-		iTween.ValueTo(this.gameObject,hash);
+		iTween.ValueTo(this.gameObject, iTween.Hash("from",exteriorSFX.volume,"to",target,"time",0.8f,"onupdate","UpdateFade"));
 	}
 	
 	public void UpdateFade(float target)

@@ -111,8 +111,7 @@ public class Room2Radiator : CamManager
 
     public void FadeTo(float target)
     {
-        Hashtable ht = iTween.Hash("from", steamLoop.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade");
-        iTween.ValueTo(gameObject, ht);
+        iTween.ValueTo(gameObject, iTween.Hash("from", steamLoop.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade"));
     }
 
     public void UpdateFade(float target)

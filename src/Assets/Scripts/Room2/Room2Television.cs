@@ -216,8 +216,7 @@ public class Room2Television : CamManager
 
     public void FadeTo(float target)
     {
-        Hashtable ht = iTween.Hash("from", exteriorSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade");
-        iTween.ValueTo(gameObject, ht);
+        iTween.ValueTo(gameObject, iTween.Hash("from", exteriorSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade"));
     }
 
     public void UpdateFade(float target)

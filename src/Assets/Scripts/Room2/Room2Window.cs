@@ -140,8 +140,7 @@ public class Room2Window : CamManager {
 	}
 	
 	public void FadeTo(float target) {
-		Hashtable hash = iTween.Hash("from", exteriorSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade");
-		iTween.ValueTo(gameObject, hash);
+		iTween.ValueTo(gameObject, iTween.Hash("from", exteriorSFX.volume, "to", target, "time", 0.8f, "onupdate", "UpdateFade"));
 	}
 	
 	public void UpdateFade(float target) {
