@@ -31,7 +31,8 @@ public class Room5FaxKeypad : CamManager
 		
 		// push button down
 		GameObject currentButton;
-		if (buttonNum - 1 < 0) {
+		int targetIndex = buttonNum - 1;
+		if (targetIndex < 0) {
 			currentButton = phoneButtonList[9];
 			currentButtonIndex = 10;
 		}
