@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 public class CeilingFanManager : MonoBehaviour {
 	public Room2Thermostat room2Thermostat;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 public class Room3CoffinLock : CamManager {
 	public GameObject coffinLid;
